@@ -14,14 +14,4 @@ public partial class ManageSynchronizationRulesView : ReactiveUserControl<Manage
     {
         this.InitializeComponent();
     }
-
-    [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.9.0")]
-    [ExcludeFromCodeCoverage]
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-        {
-            global::Avalonia.Markup.Xaml.AvaloniaXamlLoader.Load((global::Avalonia.Controls.Control)this);
-        }
-    }
 }

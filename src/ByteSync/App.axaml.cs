@@ -1,0 +1,32 @@
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Markup.Xaml;
+using Avalonia.Styling;
+using ByteSync.Services.Configurations;
+using ByteSync.Views;
+using CompiledAvaloniaXaml;
+
+namespace ByteSync;
+
+public partial class App : Application
+{
+    public override void Initialize()
+    {
+        AvaloniaXamlLoader.Load(this);
+
+        var activityIndicatorStyles = new Styles();
+        _styles_ActivityIndicator.Build(null!, activityIndicatorStyles);
+        Styles.Add(activityIndicatorStyles);
+    }
+
+    public override void OnFrameworkInitializationCompleted()
+    {
+        if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
+        {
+            var compositionRoot = new CompositionRoot(ApplicationSettingsService.DefaultDataFolder);
+            compositionRoot.ThemeService.Apply(this);
+            desktop.MainWindow = new MainWindow { DataContext = compositionRoot.MainWindowViewModel };
+        }
+
+        base.OnFrameworkInitializationCompleted();
+    }
+}

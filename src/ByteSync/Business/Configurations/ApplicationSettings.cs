@@ -1,0 +1,15 @@
+namespace ByteSync.Business.Configurations;
+
+/// <summary>
+/// What the user chose, kept in one JSON file in the app's data folder.
+/// </summary>
+public class ApplicationSettings
+{
+    public string? CultureCode { get; set; }
+
+    public bool IsDarkMode { get; set; }
+
+    public string? ThemeName { get; set; }
+
+    public int ZoomLevel { get; set; } = 100;
+}

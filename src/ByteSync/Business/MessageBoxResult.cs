@@ -1,0 +1,9 @@
+namespace ByteSync.Business;
+
+public enum MessageBoxResult
+{
+    OK,
+    Yes,
+    No,
+    Cancel
+}

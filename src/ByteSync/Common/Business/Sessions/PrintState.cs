@@ -1,0 +1,6 @@
+namespace ByteSync.Common.Business.Sessions;
+
+public enum PrintState
+{
+    Unknown
+}

@@ -1,0 +1,6 @@
+namespace ByteSync.Converters;
+
+public class LobbyMemberStatusConverter : EnumToLocalizedTextConverter
+{
+    protected override string Prefix => "LobbyMemberStatus";
+}

@@ -1,0 +1,6 @@
+namespace ByteSync.Converters;
+
+public class ProfileTypeConverter : EnumToLocalizedTextConverter
+{
+    protected override string Prefix => "ProfileType";
+}

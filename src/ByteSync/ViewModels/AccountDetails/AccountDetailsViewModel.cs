@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.AccountDetails;
+
+public class AccountDetailsViewModel : ViewModelBase
+{
+}

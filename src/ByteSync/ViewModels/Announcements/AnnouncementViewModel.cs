@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Announcements;
+
+public class AnnouncementViewModel : ViewModelBase
+{
+}

@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Headers;
+
+public class UpdateDetailsViewModel : ViewModelBase
+{
+}

@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Home;
+
+public class HomeMainViewModel : ViewModelBase
+{
+}

@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Lobbies;
+
+public class LobbyMainViewModel : ViewModelBase
+{
+}

@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Profiles;
+
+public class ProfilesViewModel : ViewModelBase
+{
+}

@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Ratings;
+
+public class RatingPromptViewModel : ViewModelBase
+{
+}

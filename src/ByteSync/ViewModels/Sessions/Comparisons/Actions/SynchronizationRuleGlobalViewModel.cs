@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Sessions.Comparisons.Actions;
+
+public class SynchronizationRuleGlobalViewModel : ViewModelBase
+{
+}

@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Sessions.Comparisons.Results.Misc;
+
+public class StatusItemViewModel : ViewModelBase
+{
+}

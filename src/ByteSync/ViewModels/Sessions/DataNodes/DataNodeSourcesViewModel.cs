@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Sessions.DataNodes;
+
+public class DataNodeSourcesViewModel : ViewModelBase
+{
+}

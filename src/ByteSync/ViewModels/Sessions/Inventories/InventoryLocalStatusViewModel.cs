@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Sessions.Inventories;
+
+public class InventoryLocalStatusViewModel : ViewModelBase
+{
+}

@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Sessions.Managing;
+
+public class SessionSettingsEditViewModel : ViewModelBase
+{
+}

@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.Sessions.Synchronizations;
+
+public class SynchronizationStatisticsViewModel : ViewModelBase
+{
+}

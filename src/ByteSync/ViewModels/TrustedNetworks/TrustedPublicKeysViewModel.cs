@@ -1,0 +1,5 @@
+namespace ByteSync.ViewModels.TrustedNetworks;
+
+public class TrustedPublicKeysViewModel : ViewModelBase
+{
+}

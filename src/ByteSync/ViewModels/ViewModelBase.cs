@@ -1,0 +1,6 @@
+namespace ByteSync.ViewModels;
+
+public abstract class ViewModelBase : ReactiveObject, IActivatableViewModel
+{
+    public ViewModelActivator Activator { get; } = new();
+}

@@ -1,0 +1,11 @@
+using Avalonia.Controls;
+
+namespace ByteSync.Views.Localizations;
+
+public partial class SelectLocaleView : UserControl
+{
+    public SelectLocaleView()
+    {
+        InitializeComponent();
+    }
+}

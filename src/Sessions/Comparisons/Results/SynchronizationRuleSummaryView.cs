@@ -1,0 +1,7 @@
+using Avalonia.Controls;
+
+namespace ByteSync.Views.Sessions.Comparisons.Results;
+
+public class SynchronizationRuleSummaryView : UserControl
+{
+}

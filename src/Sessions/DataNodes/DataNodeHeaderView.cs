@@ -1,0 +1,7 @@
+using Avalonia.Controls;
+
+namespace ByteSync.Views.Sessions.DataNodes;
+
+public class DataNodeHeaderView : UserControl
+{
+}
