@@ -18,6 +18,11 @@ public partial class App : Application
         Styles.Add(activityIndicatorStyles);
     }
 
+    public static void Shutdown()
+    {
+        (Current?.ApplicationLifetime as IClassicDesktopStyleApplicationLifetime)?.Shutdown();
+    }
+
     public override void OnFrameworkInitializationCompleted()
     {
         if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
@@ -25,6 +30,7 @@ public partial class App : Application
             var compositionRoot = new CompositionRoot(ApplicationSettingsService.DefaultDataFolder);
             compositionRoot.ThemeService.Apply(this);
             desktop.MainWindow = new MainWindow { DataContext = compositionRoot.MainWindowViewModel };
+            _ = compositionRoot.ConnectionService.StartAsync();
         }
 
         base.OnFrameworkInitializationCompleted();

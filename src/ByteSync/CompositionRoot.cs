@@ -1,6 +1,8 @@
+using ByteSync.Services.Communications;
 using ByteSync.Services.Configurations;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Themes;
+using ByteSync.Services.Updates;
 using ByteSync.ViewModels;
 using ByteSync.ViewModels.AccountDetails;
 using ByteSync.ViewModels.Announcements;
@@ -23,14 +25,22 @@ public class CompositionRoot
         SettingsService = new ApplicationSettingsService(dataFolder);
         LocalizationService = new LocalizationService(SettingsService);
         ThemeService = new ThemeService(SettingsService);
+        ConnectionService = new ConnectionService(SettingsService);
 
         var flyout = new FlyoutContainerViewModel(LocalizationService);
         var generalSettings = new GeneralSettingsViewModel(new SelectLocaleViewModel(LocalizationService),
             ThemeService, SettingsService);
 
-        MainWindowViewModel = new MainWindowViewModel(flyout, new ConnectionStatusViewModel(),
-            new AnnouncementViewModel(), new HomeMainViewModel(), new ProfilesViewModel(), generalSettings,
-            new AccountDetailsViewModel(), new TrustedNetworkViewModel(), new UpdateDetailsViewModel());
+        var accountDetails = new AccountDetailsViewModel(ConnectionService,
+            new UsageStatisticsViewModel(LocalizationService));
+        var updateDetails = new UpdateDetailsViewModel(ConnectionService, new UpdateService(SettingsService),
+            LocalizationService);
+
+        MainWindowViewModel = new MainWindowViewModel(flyout,
+            new ConnectionStatusViewModel(ConnectionService, LocalizationService),
+            new AnnouncementViewModel(ConnectionService, SettingsService, LocalizationService),
+            new HomeMainViewModel(), new ProfilesViewModel(), generalSettings, accountDetails,
+            new TrustedNetworkViewModel(), updateDetails);
     }
 
     public ApplicationSettingsService SettingsService { get; }
@@ -38,6 +48,8 @@ public class CompositionRoot
     public LocalizationService LocalizationService { get; }
 
     public ThemeService ThemeService { get; }
+
+    public ConnectionService ConnectionService { get; }
 
     public MainWindowViewModel MainWindowViewModel { get; }
 }

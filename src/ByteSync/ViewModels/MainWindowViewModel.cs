@@ -25,6 +25,8 @@ public class MainWindowViewModel : ViewModelBase
         HomeMain = homeMain;
         Profiles = profiles;
         GeneralSettings = generalSettings;
+        UpdateDetails = updateDetails;
+        AccountDetails = accountDetails;
 
         GoHomeCommand = ReactiveCommand.Create(flyout.Close);
         OpenGeneralSettingsCommand = ReactiveCommand.Create(() => flyout.Show("Shell_GeneralSettings", generalSettings));
@@ -44,6 +46,10 @@ public class MainWindowViewModel : ViewModelBase
     public ProfilesViewModel Profiles { get; }
 
     public GeneralSettingsViewModel GeneralSettings { get; }
+
+    public AccountDetailsViewModel AccountDetails { get; }
+
+    public UpdateDetailsViewModel UpdateDetails { get; }
 
     public ReactiveCommand<Unit, Unit> GoHomeCommand { get; }
 

@@ -12,4 +12,12 @@ public class ApplicationSettings
     public string? ThemeName { get; set; }
 
     public int ZoomLevel { get; set; } = 100;
+
+    public string ClientId { get; set; } = Guid.NewGuid().ToString("N");
+
+    public string Email { get; set; } = $"{Environment.UserName}@{Environment.MachineName}".ToLowerInvariant();
+
+    public string ServerUrl { get; set; } = "http://localhost:5180";
+
+    public List<string> AcknowledgedAnnouncementIds { get; set; } = [];
 }

@@ -11,9 +11,16 @@ public class ApplicationSettingsService
     {
         DataFolder = dataFolder;
         var path = Path.Combine(DataFolder, FileName);
-        Settings = File.Exists(path)
-            ? JsonSerializer.Deserialize<ApplicationSettings>(File.ReadAllText(path)) ?? new ApplicationSettings()
-            : new ApplicationSettings();
+        if (File.Exists(path))
+        {
+            Settings = JsonSerializer.Deserialize<ApplicationSettings>(File.ReadAllText(path))!;
+        }
+        else
+        {
+            // Saved at once, so that the client id made here stays this client's.
+            Settings = new ApplicationSettings();
+            Update(_ => { });
+        }
     }
 
     /// <summary>
@@ -33,6 +40,13 @@ public class ApplicationSettingsService
     }
 
     public string DataFolder { get; }
+
+    /// <summary>
+    /// $BYTESYNC_SERVER when set, else the setting.
+    /// </summary>
+    public string ServerUrl => Environment.GetEnvironmentVariable("BYTESYNC_SERVER") is { Length: > 0 } url
+        ? url
+        : Settings.ServerUrl;
 
     public ApplicationSettings Settings { get; }
 

@@ -1,0 +1,11 @@
+using Avalonia.Controls;
+
+namespace ByteSync.Views.AccountDetails;
+
+public partial class UsageStatisticsView : UserControl
+{
+    public UsageStatisticsView()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,69 @@
+using System.Net;
+using System.Net.Sockets;
+using Avalonia.Threading;
+using CloudServer;
+using Microsoft.AspNetCore.Builder;
+
+namespace ByteSync.Tests;
+
+/// <summary>
+/// The server stand-in, started in the test on a free loopback port that the clients' settings name.
+/// </summary>
+public sealed class TestServer : IAsyncDisposable
+{
+    private WebApplication? _app;
+
+    public TestServer(params string[] settings)
+    {
+        using var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        Url = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}";
+        Settings = settings;
+        Environment.SetEnvironmentVariable("BYTESYNC_SERVER", Url);
+    }
+
+    public string Url { get; }
+
+    private string[] Settings { get; }
+
+    public async Task StartAsync()
+    {
+        _app = CloudServerProgram.Build(["--urls", Url, .. Settings]);
+        await _app.StartAsync();
+    }
+
+    public async Task StopAsync()
+    {
+        await _app!.StopAsync(new CancellationTokenSource(200).Token);
+        await _app.DisposeAsync();
+    }
+
+    public async ValueTask DisposeAsync()
+    {
+        await StopAsync();
+        Environment.SetEnvironmentVariable("BYTESYNC_SERVER", null);
+    }
+
+    public static async Task WaitUntil(Func<bool> condition)
+    {
+        for (var i = 0; i < 200 && !condition(); i++)
+        {
+            Dispatcher.UIThread.RunJobs();
+            await Task.Delay(50);
+        }
+
+        Assert.True(condition());
+    }
+
+    /// <summary>
+    /// A client of the app's own composition, connected to the server.
+    /// </summary>
+    public static async Task<CompositionRoot> ConnectClient(string? dataFolder = null)
+    {
+        var root = TestAppBuilder.CreateRoot(dataFolder);
+        _ = root.ConnectionService.StartAsync();
+        await WaitUntil(() => root.MainWindowViewModel.ConnectionStatus.Text == "Connected");
+
+        return root;
+    }
+}
