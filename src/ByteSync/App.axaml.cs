@@ -1,5 +1,6 @@
 using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Markup.Xaml;
+using Avalonia.Platform.Storage;
 using Avalonia.Styling;
 using ByteSync.Services.Configurations;
 using ByteSync.Views;
@@ -17,6 +18,9 @@ public partial class App : Application
         _styles_ActivityIndicator.Build(null!, activityIndicatorStyles);
         Styles.Add(activityIndicatorStyles);
     }
+
+    public static IStorageProvider? StorageProvider =>
+        (Current?.ApplicationLifetime as IClassicDesktopStyleApplicationLifetime)?.MainWindow?.StorageProvider;
 
     public static void Shutdown()
     {

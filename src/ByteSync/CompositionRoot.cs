@@ -1,6 +1,7 @@
 using ByteSync.Services.Communications;
 using ByteSync.Services.Configurations;
 using ByteSync.Services.Localizations;
+using ByteSync.Services.Sessions;
 using ByteSync.Services.Themes;
 using ByteSync.Services.Updates;
 using ByteSync.ViewModels;
@@ -11,6 +12,8 @@ using ByteSync.ViewModels.Home;
 using ByteSync.ViewModels.Localizations;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.Profiles;
+using ByteSync.ViewModels.Sessions;
+using ByteSync.ViewModels.Sessions.Managing;
 using ByteSync.ViewModels.TrustedNetworks;
 
 namespace ByteSync;
@@ -26,21 +29,26 @@ public class CompositionRoot
         LocalizationService = new LocalizationService(SettingsService);
         ThemeService = new ThemeService(SettingsService);
         ConnectionService = new ConnectionService(SettingsService);
+        SessionService = new SessionService(ConnectionService, SettingsService);
 
         var flyout = new FlyoutContainerViewModel(LocalizationService);
         var generalSettings = new GeneralSettingsViewModel(new SelectLocaleViewModel(LocalizationService),
             ThemeService, SettingsService);
 
-        var accountDetails = new AccountDetailsViewModel(ConnectionService,
+        var accountDetails = new AccountDetailsViewModel(ConnectionService, SessionService,
             new UsageStatisticsViewModel(LocalizationService));
+        var homeMain = new HomeMainViewModel(new CreateCloudSessionViewModel(SessionService),
+            new JoinCloudSessionViewModel(SessionService, LocalizationService));
+        var sessionMain = new SessionMainViewModel(SessionService, LocalizationService, flyout,
+            new SessionSettingsEditViewModel(SessionService, LocalizationService));
         var updateDetails = new UpdateDetailsViewModel(ConnectionService, new UpdateService(SettingsService),
             LocalizationService);
 
         MainWindowViewModel = new MainWindowViewModel(flyout,
             new ConnectionStatusViewModel(ConnectionService, LocalizationService),
             new AnnouncementViewModel(ConnectionService, SettingsService, LocalizationService),
-            new HomeMainViewModel(), new ProfilesViewModel(), generalSettings, accountDetails,
-            new TrustedNetworkViewModel(), updateDetails);
+            homeMain, new ProfilesViewModel(), generalSettings, accountDetails,
+            new TrustedNetworkViewModel(), updateDetails, SessionService, sessionMain);
     }
 
     public ApplicationSettingsService SettingsService { get; }
@@ -50,6 +58,8 @@ public class CompositionRoot
     public ThemeService ThemeService { get; }
 
     public ConnectionService ConnectionService { get; }
+
+    public SessionService SessionService { get; }
 
     public MainWindowViewModel MainWindowViewModel { get; }
 }

@@ -36,10 +36,123 @@ public class CloudHub : Hub
 
     public List<SoftwareVersion> GetSoftwareVersions() => _state.SoftwareVersions;
 
-    public override Task OnDisconnectedAsync(Exception? exception)
+    public async Task<CreateSessionResult> CreateSession()
     {
-        SignOut();
+        var session = new Session
+        {
+            SessionId = RandomCode("ABCDEFGHJKLMNPQRSTUVWXYZ23456789", 9),
+            Password = RandomCode("ABCDEFGHJKLMNPQRSTUVWXYZ", 5)
+        };
+        _state.Sessions[session.SessionId] = session;
+        var member = await AddMember(session);
 
-        return base.OnDisconnectedAsync(exception);
+        return new CreateSessionResult(session.SessionId, session.Password, member);
     }
+
+    public async Task<JoinSessionResult> JoinSession(string sessionId, string password)
+    {
+        if (!_state.Sessions.TryGetValue(sessionId, out var session))
+        {
+            return new JoinSessionResult("SessionNotFound", [], []);
+        }
+
+        if (session.Password != password)
+        {
+            return new JoinSessionResult("WrongPassword", [], []);
+        }
+
+        List<MemberState> states;
+        lock (session)
+        {
+            states = session.States.Select(s => new MemberState(s.Key.ClientId, s.Key.Type, s.Value)).ToList();
+        }
+
+        var member = await AddMember(session);
+        await Clients.OthersInGroup(sessionId).SendAsync("MemberJoined", member);
+
+        return new JoinSessionResult("Ok", session.Members.Select(m => m.Member).ToList(), states);
+    }
+
+    /// <summary>
+    /// The member leaves; when the creator leaves, the session ends for all.
+    /// </summary>
+    public async Task QuitSession(string sessionId)
+    {
+        if (!_state.Sessions.TryGetValue(sessionId, out var session))
+        {
+            return;
+        }
+
+        var index = session.Members.FindIndex(m => m.ConnectionId == Context.ConnectionId);
+        if (index < 0)
+        {
+            return;
+        }
+
+        var member = session.Members[index].Member;
+        await Groups.RemoveFromGroupAsync(Context.ConnectionId, sessionId);
+        if (index == 0)
+        {
+            _state.Sessions.TryRemove(sessionId, out _);
+            await Clients.Group(sessionId).SendAsync("SessionEnded");
+        }
+        else
+        {
+            lock (session)
+            {
+                session.Members.RemoveAt(index);
+                foreach (var key in session.States.Keys.Where(k => k.ClientId == member.ClientId).ToList())
+                {
+                    session.States.Remove(key);
+                }
+            }
+
+            await Clients.Group(sessionId).SendAsync("MemberLeft", member.ClientId);
+        }
+    }
+
+    /// <summary>
+    /// Keeps the member's latest message of this type and relays it to the other members.
+    /// </summary>
+    public async Task SendState(string sessionId, string type, string json)
+    {
+        var clientId = _state.Clients[Context.ConnectionId].ClientId;
+        if (_state.Sessions.TryGetValue(sessionId, out var session))
+        {
+            lock (session)
+            {
+                session.States[(clientId, type)] = json;
+            }
+
+            await Clients.OthersInGroup(sessionId).SendAsync("StateReceived", clientId, type, json);
+        }
+    }
+
+    public override async Task OnDisconnectedAsync(Exception? exception)
+    {
+        foreach (var session in _state.Sessions.Values.Where(s => s.Members.Any(m => m.ConnectionId == Context.ConnectionId)))
+        {
+            await QuitSession(session.SessionId);
+        }
+
+        SignOut();
+        await base.OnDisconnectedAsync(exception);
+    }
+
+    private async Task<SessionMember> AddMember(Session session)
+    {
+        var client = _state.Clients[Context.ConnectionId];
+        var member = new SessionMember(client.ClientId, client.MachineName, client.IpAddress);
+        lock (session)
+        {
+            session.Members.Add((Context.ConnectionId, member));
+        }
+
+        await Groups.AddToGroupAsync(Context.ConnectionId, session.SessionId);
+
+        return member;
+    }
+
+    private static string RandomCode(string alphabet, int length) =>
+        new(Enumerable.Range(0, length).Select(_ => alphabet[Random.Shared.Next(alphabet.Length)]).ToArray());
 }

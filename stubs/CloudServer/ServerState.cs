@@ -13,6 +13,29 @@ public record MonthlyUsage(string Month, long Bytes);
 public record AccountDetails(string Email, string SerialNumber, string ProductName, string Subscription,
     long AllowedCloudSynchronizationVolumeInBytes, List<MonthlyUsage> UsageStatistics);
 
+public record SessionMember(string ClientId, string MachineName, string? IpAddress);
+
+public record MemberState(string ClientId, string Type, string Json);
+
+public record CreateSessionResult(string SessionId, string Password, SessionMember Member);
+
+public record JoinSessionResult(string Status, List<SessionMember> Members, List<MemberState> States);
+
+/// <summary>
+/// A session: its members in join order, each member's latest message of each type, so that a member
+/// who joins later gets them.
+/// </summary>
+public class Session
+{
+    public required string SessionId { get; init; }
+
+    public required string Password { get; init; }
+
+    public List<(string ConnectionId, SessionMember Member)> Members { get; } = [];
+
+    public Dictionary<(string ClientId, string Type), string> States { get; } = new();
+}
+
 public class ConnectedClient
 {
     public required string ClientId { get; init; }
@@ -34,6 +57,8 @@ public class ServerState
     public ConcurrentDictionary<string, ConnectedClient> Clients { get; } = new();
 
     public ConcurrentDictionary<(string Email, string Month), long> Usage { get; } = new();
+
+    public ConcurrentDictionary<string, Session> Sessions { get; } = new();
 
     public List<Announcement> Announcements { get; } = Load<Announcement>("announcements.json");
 

@@ -23,8 +23,7 @@ public class ServerJobsTests
     [AvaloniaFact]
     public async Task Account_shows_the_sign_in_answer_with_no_licence()
     {
-        await using var server = new TestServer();
-        await server.StartAsync();
+        await TestServer.Shared();
         var root = await TestServer.ConnectClient();
         var account = root.MainWindowViewModel.AccountDetails;
 
@@ -38,8 +37,7 @@ public class ServerJobsTests
     [AvaloniaFact]
     public async Task Announcements_show_in_the_current_language_until_acknowledged()
     {
-        await using var server = new TestServer();
-        await server.StartAsync();
+        await TestServer.Shared();
         var folder = Directory.CreateTempSubdirectory("bytesync-tests").FullName;
         var root = await TestServer.ConnectClient(folder);
         var announcements = root.MainWindowViewModel.Announcement;
@@ -60,10 +58,7 @@ public class ServerJobsTests
     [AvaloniaFact]
     public async Task Updates_list_newer_versions_and_download_a_version_package()
     {
-        var packageFolder = Directory.CreateTempSubdirectory("bytesync-package").FullName;
-        File.WriteAllText(Path.Combine(packageFolder, "ByteSync.dll"), "new version");
-        await using var server = new TestServer($"--UpdatePackageFolder={packageFolder}");
-        await server.StartAsync();
+        var server = await TestServer.Shared();
         var root = await TestServer.ConnectClient();
         var updates = root.MainWindowViewModel.UpdateDetails;
 

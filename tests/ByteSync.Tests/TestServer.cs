@@ -8,28 +8,47 @@ namespace ByteSync.Tests;
 
 /// <summary>
 /// The server stand-in, started in the test on a free loopback port that the clients' settings name.
+/// Its update package is a folder holding one file.
 /// </summary>
 public sealed class TestServer : IAsyncDisposable
 {
+    private static TestServer? _shared;
     private WebApplication? _app;
 
-    public TestServer(params string[] settings)
+    public TestServer()
     {
         using var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         Url = $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}";
-        Settings = settings;
-        Environment.SetEnvironmentVariable("BYTESYNC_SERVER", Url);
+        PackageFolder = Directory.CreateTempSubdirectory("bytesync-package").FullName;
+        File.WriteAllText(Path.Combine(PackageFolder, "ByteSync.dll"), "new version");
     }
 
     public string Url { get; }
 
-    private string[] Settings { get; }
+    public string PackageFolder { get; }
+
+    /// <summary>
+    /// One server for the tests that don't stop it.
+    /// </summary>
+    public static async Task<TestServer> Shared()
+    {
+        if (_shared == null)
+        {
+            _shared = new TestServer();
+            await _shared.StartAsync();
+        }
+
+        Environment.SetEnvironmentVariable("BYTESYNC_SERVER", _shared.Url);
+
+        return _shared;
+    }
 
     public async Task StartAsync()
     {
-        _app = CloudServerProgram.Build(["--urls", Url, .. Settings]);
+        _app = CloudServerProgram.Build(["--urls", Url, $"--UpdatePackageFolder={PackageFolder}"]);
         await _app.StartAsync();
+        Environment.SetEnvironmentVariable("BYTESYNC_SERVER", Url);
     }
 
     public async Task StopAsync()
@@ -41,9 +60,7 @@ public sealed class TestServer : IAsyncDisposable
     public async ValueTask DisposeAsync()
     {
         await StopAsync();
-        Environment.SetEnvironmentVariable("BYTESYNC_SERVER", null);
     }
-
     public static async Task WaitUntil(Func<bool> condition)
     {
         for (var i = 0; i < 200 && !condition(); i++)

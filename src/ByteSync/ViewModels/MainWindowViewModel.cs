@@ -1,10 +1,13 @@
 using System.Reactive;
+using System.Reactive.Linq;
+using ByteSync.Services.Sessions;
 using ByteSync.ViewModels.AccountDetails;
 using ByteSync.ViewModels.Announcements;
 using ByteSync.ViewModels.Headers;
 using ByteSync.ViewModels.Home;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.Profiles;
+using ByteSync.ViewModels.Sessions;
 using ByteSync.ViewModels.TrustedNetworks;
 
 namespace ByteSync.ViewModels;
@@ -17,8 +20,13 @@ public class MainWindowViewModel : ViewModelBase
     public MainWindowViewModel(FlyoutContainerViewModel flyout, ConnectionStatusViewModel connectionStatus,
         AnnouncementViewModel announcement, HomeMainViewModel homeMain, ProfilesViewModel profiles,
         GeneralSettingsViewModel generalSettings, AccountDetailsViewModel accountDetails,
-        TrustedNetworkViewModel trustedNetwork, UpdateDetailsViewModel updateDetails)
+        TrustedNetworkViewModel trustedNetwork, UpdateDetailsViewModel updateDetails, SessionService sessionService,
+        SessionMainViewModel sessionMain)
     {
+        SessionMain = sessionMain;
+        _isInSession = sessionService.WhenAnyValue(s => s.Session).Select(session => session != null)
+            .ToProperty(this, vm => vm.IsInSession);
+
         Flyout = flyout;
         ConnectionStatus = connectionStatus;
         Announcement = announcement;
@@ -35,7 +43,13 @@ public class MainWindowViewModel : ViewModelBase
         OpenUpdatesCommand = ReactiveCommand.Create(() => flyout.Show("Shell_Update", updateDetails));
     }
 
+    private readonly ObservableAsPropertyHelper<bool> _isInSession;
+
     public FlyoutContainerViewModel Flyout { get; }
+
+    public SessionMainViewModel SessionMain { get; }
+
+    public bool IsInSession => _isInSession.Value;
 
     public ConnectionStatusViewModel ConnectionStatus { get; }
 

@@ -11,16 +11,12 @@ public class ApplicationSettingsService
     {
         DataFolder = dataFolder;
         var path = Path.Combine(DataFolder, FileName);
-        if (File.Exists(path))
-        {
-            Settings = JsonSerializer.Deserialize<ApplicationSettings>(File.ReadAllText(path))!;
-        }
-        else
-        {
-            // Saved at once, so that the client id made here stays this client's.
-            Settings = new ApplicationSettings();
-            Update(_ => { });
-        }
+        Settings = File.Exists(path)
+            ? JsonSerializer.Deserialize<ApplicationSettings>(File.ReadAllText(path))!
+            : new ApplicationSettings();
+
+        // Saved at once, so that a client id made here stays this client's.
+        Update(_ => { });
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System.Reactive;
 using System.Reactive.Linq;
 using ByteSync.Common.Business.Accounts;
 using ByteSync.Services.Communications;
+using ByteSync.Services.Sessions;
 
 namespace ByteSync.ViewModels.AccountDetails;
 
@@ -11,9 +12,13 @@ namespace ByteSync.ViewModels.AccountDetails;
 public class AccountDetailsViewModel : ViewModelBase
 {
     private readonly ObservableAsPropertyHelper<Common.Business.Accounts.AccountDetails?> _account;
+    private readonly ObservableAsPropertyHelper<bool> _canLogOutOrShutdown;
 
-    public AccountDetailsViewModel(ConnectionService connectionService, UsageStatisticsViewModel usageStatistics)
+    public AccountDetailsViewModel(ConnectionService connectionService, SessionService sessionService,
+        UsageStatisticsViewModel usageStatistics)
     {
+        _canLogOutOrShutdown = sessionService.WhenAnyValue(s => s.Session).Select(session => session == null)
+            .ToProperty(this, vm => vm.CanLogOutOrShutdown);
         UsageStatistics = usageStatistics;
         _account = connectionService.WhenAnyValue(c => c.Account)
             .ObserveOn(RxApp.MainThreadScheduler)
@@ -33,7 +38,7 @@ public class AccountDetailsViewModel : ViewModelBase
         {
             await connectionService.SignOutAsync();
             App.Shutdown();
-        });
+        }, this.WhenAnyValue(vm => vm.CanLogOutOrShutdown));
     }
 
     public Common.Business.Accounts.AccountDetails? Account => _account.Value;
@@ -50,7 +55,10 @@ public class AccountDetailsViewModel : ViewModelBase
 
     public UsageStatisticsViewModel UsageStatistics { get; }
 
-    public bool CanLogOutOrShutdown => true;
+    /// <summary>
+    /// False while a session is open.
+    /// </summary>
+    public bool CanLogOutOrShutdown => _canLogOutOrShutdown.Value;
 
     public ReactiveCommand<Unit, Unit> LogOutCommand { get; }
 }

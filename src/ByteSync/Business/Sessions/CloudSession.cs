@@ -1,0 +1,3 @@
+namespace ByteSync.Business.Sessions;
+
+public record CloudSession(string SessionId, string Password, bool IsCreator);

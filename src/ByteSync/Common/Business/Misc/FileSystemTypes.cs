@@ -1,0 +1,7 @@
+namespace ByteSync.Common.Business.Misc;
+
+public enum FileSystemTypes
+{
+    Directory,
+    File
+}

@@ -1,7 +1,0 @@
-using Avalonia.Controls;
-
-namespace ByteSync.Views.Sessions.DataNodes;
-
-public class DataNodeHeaderView : UserControl
-{
-}

@@ -1,0 +1,11 @@
+using Avalonia.Controls;
+
+namespace ByteSync.Views.Sessions;
+
+public partial class SessionMainView : UserControl
+{
+    public SessionMainView()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,147 @@
+using System.Reactive.Linq;
+using Avalonia.Headless.XUnit;
+using ByteSync.Business;
+using ByteSync.Business.Sessions;
+using ByteSync.Common.Business.Misc;
+using ByteSync.ViewModels;
+using ByteSync.ViewModels.Misc;
+
+namespace ByteSync.Tests;
+
+public class SessionTests
+{
+    public static async Task<(CompositionRoot Creator, CompositionRoot Joiner)> TwoClientsInSession()
+    {
+        var creator = await TestServer.ConnectClient();
+        var joiner = await TestServer.ConnectClient();
+        creator.MainWindowViewModel.HomeMain.CreateCloudSession.CreateCommand.Execute().Subscribe();
+        await TestServer.WaitUntil(() => creator.MainWindowViewModel.SessionMain.DataNodes.Count == 1);
+
+        var join = joiner.MainWindowViewModel.HomeMain.JoinCloudSession;
+        join.SessionId = creator.MainWindowViewModel.SessionMain.SessionId;
+        join.Password = creator.MainWindowViewModel.SessionMain.SessionPassword;
+        join.JoinCommand.Execute().Subscribe();
+        await TestServer.WaitUntil(() => creator.MainWindowViewModel.SessionMain.DataNodes.Count == 2
+                                         && joiner.MainWindowViewModel.SessionMain.DataNodes.Count == 2);
+
+        return (creator, joiner);
+    }
+
+    public static async Task Answer(MainWindowViewModel window, MessageBoxResult answer)
+    {
+        await TestServer.WaitUntil(() => window.Flyout.Content is MessageBoxViewModel);
+        ((MessageBoxViewModel)window.Flyout.Content!).AnyButtonCommand.Execute(answer).Subscribe();
+    }
+
+    [AvaloniaFact]
+    public async Task Create_shows_the_session_with_this_computer_as_node_A()
+    {
+        await TestServer.Shared();
+        var window = (await TestServer.ConnectClient()).MainWindowViewModel;
+
+        window.HomeMain.CreateCloudSession.CreateCommand.Execute().Subscribe();
+
+        await TestServer.WaitUntil(() => window.IsInSession && window.SessionMain.DataNodes.Count == 1);
+        Assert.Equal(9, window.SessionMain.SessionId!.Length);
+        Assert.NotEmpty(window.SessionMain.SessionPassword!);
+        Assert.Equal("A", window.SessionMain.DataNodes[0].HeaderViewModel.Letter);
+        Assert.True(window.SessionMain.DataNodes[0].SourcesViewModel.IsLocalMachine);
+    }
+
+    [AvaloniaFact]
+    public async Task Join_refuses_missing_or_wrong_credentials_then_shows_every_member()
+    {
+        await TestServer.Shared();
+        var creator = await TestServer.ConnectClient();
+        var joiner = (await TestServer.ConnectClient()).MainWindowViewModel;
+        creator.MainWindowViewModel.HomeMain.CreateCloudSession.CreateCommand.Execute().Subscribe();
+        await TestServer.WaitUntil(() => creator.MainWindowViewModel.IsInSession);
+        var join = joiner.HomeMain.JoinCloudSession;
+
+        async Task<string?> Join(string? id, string? password)
+        {
+            join.SessionId = id;
+            join.Password = password;
+            await join.JoinCommand.Execute();
+            return join.ErrorMessage;
+        }
+
+        var sessionId = creator.MainWindowViewModel.SessionMain.SessionId;
+        Assert.Equal("The session ID has not been entered. Please enter one before continuing.", await Join("", "x"));
+        Assert.StartsWith("The session password has not been entered", await Join(sessionId, ""));
+        Assert.StartsWith("The session was not found", await Join("NOSESSION", "x"));
+        Assert.Equal("The password provided is incorrect", await Join(sessionId, "WRONG"));
+        Assert.Null(await Join(sessionId, creator.MainWindowViewModel.SessionMain.SessionPassword));
+
+        await TestServer.WaitUntil(() => creator.MainWindowViewModel.SessionMain.DataNodes.Count == 2);
+        Assert.Equal(["A", "B"], joiner.SessionMain.DataNodes.Select(n => n.HeaderViewModel.Letter));
+        Assert.True(joiner.SessionMain.DataNodes[1].SourcesViewModel.IsLocalMachine);
+    }
+
+    [AvaloniaFact]
+    public async Task Quit_asks_first_and_the_creator_quitting_ends_the_session_for_all()
+    {
+        await TestServer.Shared();
+        var (creator, joiner) = await TwoClientsInSession();
+        var third = await TestServer.ConnectClient();
+        _ = third.SessionService.JoinAsync(creator.SessionService.Session!.SessionId, creator.SessionService.Session.Password);
+        await TestServer.WaitUntil(() => creator.MainWindowViewModel.SessionMain.DataNodes.Count == 3);
+
+        joiner.MainWindowViewModel.SessionMain.QuitSessionCommand.Execute().Subscribe();
+        await Answer(joiner.MainWindowViewModel, MessageBoxResult.No);
+        Assert.True(joiner.MainWindowViewModel.IsInSession);
+
+        joiner.MainWindowViewModel.SessionMain.QuitSessionCommand.Execute().Subscribe();
+        await Answer(joiner.MainWindowViewModel, MessageBoxResult.Yes);
+        await TestServer.WaitUntil(() => !joiner.MainWindowViewModel.IsInSession
+                                         && creator.MainWindowViewModel.SessionMain.DataNodes.Count == 2);
+
+        creator.MainWindowViewModel.SessionMain.QuitSessionCommand.Execute().Subscribe();
+        await Answer(creator.MainWindowViewModel, MessageBoxResult.Yes);
+        await TestServer.WaitUntil(() => !creator.MainWindowViewModel.IsInSession && !third.MainWindowViewModel.IsInSession);
+    }
+
+    [AvaloniaFact]
+    public async Task Data_nodes_and_sources_reach_every_member()
+    {
+        await TestServer.Shared();
+        var (creator, joiner) = await TwoClientsInSession();
+        var local = creator.MainWindowViewModel.SessionMain.DataNodes[0];
+        Assert.True(local.ShowAddButton);
+        Assert.False(joiner.MainWindowViewModel.SessionMain.DataNodes[0].ShowAddButton);
+
+        await local.SourcesViewModel.AddDataSourceAsync("/data/docs", FileSystemTypes.Directory);
+        await local.SourcesViewModel.AddDataSourceAsync("/data/notes.txt", FileSystemTypes.File);
+        await local.AddDataNodeCommand.Execute();
+
+        var seen = joiner.MainWindowViewModel.SessionMain;
+        await TestServer.WaitUntil(() => seen.DataNodes.Count == 3 && seen.DataNodes[0].SourcesViewModel.DataSources.Count == 2);
+        Assert.Equal(["A1", "A2"], seen.DataNodes[0].SourcesViewModel.DataSources.Select(s => s.Code));
+        Assert.Equal(["folder", "file"], seen.DataNodes[0].SourcesViewModel.DataSources.Select(s => s.ElementType));
+        Assert.Equal(["A", "B", "C"], seen.DataNodes.Select(n => n.HeaderViewModel.Letter));
+
+        var sources = creator.MainWindowViewModel.SessionMain.DataNodes[0].SourcesViewModel;
+        await sources.RemoveDataSourceCommand.Execute(sources.DataSources[0]);
+        await TestServer.WaitUntil(() => seen.DataNodes[0].SourcesViewModel.DataSources.Count == 1);
+        Assert.Equal("/data/notes.txt", seen.DataNodes[0].SourcesViewModel.DataSources[0].Path);
+    }
+
+    [AvaloniaFact]
+    public async Task Settings_are_edited_by_the_creator_only_and_reach_every_member()
+    {
+        await TestServer.Shared();
+        var (creator, joiner) = await TwoClientsInSession();
+        var edit = creator.MainWindowViewModel.SessionMain.SessionSettingsEdit;
+        var seen = joiner.MainWindowViewModel.SessionMain.SessionSettingsEdit;
+        Assert.True(edit.CanEditSettings);
+        Assert.False(seen.CanEditSettings);
+
+        edit.MatchingMode = edit.AvailableMatchingModes.Single(m => m.Value == MatchingModes.Flat);
+        edit.ExcludeHiddenFiles = false;
+        seen.AnalysisMode = seen.AvailableAnalysisModes.Single(m => m.Value == AnalysisModes.Checksum);
+
+        await TestServer.WaitUntil(() => seen.MatchingMode!.Value == MatchingModes.Flat && !seen.ExcludeHiddenFiles);
+        Assert.Equal("Flat", seen.MatchingMode!.Description);
+        Assert.Equal(AnalysisModes.Smart, edit.AnalysisMode!.Value);
+    }
+}
