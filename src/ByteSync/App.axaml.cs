@@ -1,4 +1,6 @@
+using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Input.Platform;
 using Avalonia.Markup.Xaml;
 using Avalonia.Platform.Storage;
 using Avalonia.Styling;
@@ -19,8 +21,11 @@ public partial class App : Application
         Styles.Add(activityIndicatorStyles);
     }
 
-    public static IStorageProvider? StorageProvider =>
-        (Current?.ApplicationLifetime as IClassicDesktopStyleApplicationLifetime)?.MainWindow?.StorageProvider;
+    private static Window? MainWindow => (Current?.ApplicationLifetime as IClassicDesktopStyleApplicationLifetime)?.MainWindow;
+
+    public static IStorageProvider? StorageProvider => MainWindow?.StorageProvider;
+
+    public static IClipboard? Clipboard => MainWindow?.Clipboard;
 
     public static void Shutdown()
     {

@@ -3,6 +3,7 @@ using ByteSync.Services.Configurations;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Sessions;
 using ByteSync.Services.Themes;
+using ByteSync.Services.TrustedNetworks;
 using ByteSync.Services.Updates;
 using ByteSync.ViewModels;
 using ByteSync.ViewModels.AccountDetails;
@@ -29,9 +30,10 @@ public class CompositionRoot
         LocalizationService = new LocalizationService(SettingsService);
         ThemeService = new ThemeService(SettingsService);
         ConnectionService = new ConnectionService(SettingsService);
-        SessionService = new SessionService(ConnectionService, SettingsService);
 
         var flyout = new FlyoutContainerViewModel(LocalizationService);
+        TrustService = new TrustService(SettingsService, ConnectionService, flyout);
+        SessionService = new SessionService(ConnectionService, SettingsService, TrustService);
         var generalSettings = new GeneralSettingsViewModel(new SelectLocaleViewModel(LocalizationService),
             ThemeService, SettingsService);
 
@@ -48,7 +50,7 @@ public class CompositionRoot
             new ConnectionStatusViewModel(ConnectionService, LocalizationService),
             new AnnouncementViewModel(ConnectionService, SettingsService, LocalizationService),
             homeMain, new ProfilesViewModel(), generalSettings, accountDetails,
-            new TrustedNetworkViewModel(), updateDetails, SessionService, sessionMain);
+            new TrustedNetworkViewModel(TrustService, LocalizationService), updateDetails, SessionService, sessionMain);
     }
 
     public ApplicationSettingsService SettingsService { get; }
@@ -60,6 +62,8 @@ public class CompositionRoot
     public ConnectionService ConnectionService { get; }
 
     public SessionService SessionService { get; }
+
+    public TrustService TrustService { get; }
 
     public MainWindowViewModel MainWindowViewModel { get; }
 }

@@ -14,13 +14,14 @@ public class CloudHub : Hub
     /// <summary>
     /// Signs in the email the client gives; a stand-in, it answers with no licence.
     /// </summary>
-    public AccountDetails SignIn(string email, string clientId, string machineName)
+    public AccountDetails SignIn(string email, string clientId, string machineName, string publicKey)
     {
         _state.Clients[Context.ConnectionId] = new ConnectedClient
         {
             ClientId = clientId,
             MachineName = machineName,
             Email = email,
+            PublicKey = publicKey,
             IpAddress = Context.GetHttpContext()?.Connection.RemoteIpAddress?.ToString()
         };
 
@@ -49,20 +50,38 @@ public class CloudHub : Hub
         return new CreateSessionResult(session.SessionId, session.Password, member);
     }
 
+    /// <summary>
+    /// The members of the session, with their public keys, for the joiner's trust check.
+    /// </summary>
+    public JoinSessionResult GetSessionMembers(string sessionId, string password)
+    {
+        var status = CheckSession(sessionId, password, out var session);
+
+        return new JoinSessionResult(status, status == "Ok" ? session!.Members.Select(m => m.Member).ToList() : [], []);
+    }
+
+    /// <summary>
+    /// Relays a message to one client.
+    /// </summary>
+    public async Task SendToClient(string clientId, string type, string json)
+    {
+        var target = _state.Clients.FirstOrDefault(c => c.Value.ClientId == clientId);
+        if (target.Key != null)
+        {
+            await Clients.Client(target.Key).SendAsync("ClientMessage", _state.Clients[Context.ConnectionId].ClientId, type, json);
+        }
+    }
+
     public async Task<JoinSessionResult> JoinSession(string sessionId, string password)
     {
-        if (!_state.Sessions.TryGetValue(sessionId, out var session))
+        var status = CheckSession(sessionId, password, out var session);
+        if (status != "Ok")
         {
-            return new JoinSessionResult("SessionNotFound", [], []);
-        }
-
-        if (session.Password != password)
-        {
-            return new JoinSessionResult("WrongPassword", [], []);
+            return new JoinSessionResult(status, [], []);
         }
 
         List<MemberState> states;
-        lock (session)
+        lock (session!)
         {
             states = session.States.Select(s => new MemberState(s.Key.ClientId, s.Key.Type, s.Value)).ToList();
         }
@@ -139,10 +158,20 @@ public class CloudHub : Hub
         await base.OnDisconnectedAsync(exception);
     }
 
+    private string CheckSession(string sessionId, string password, out Session? session)
+    {
+        if (!_state.Sessions.TryGetValue(sessionId, out session))
+        {
+            return "SessionNotFound";
+        }
+
+        return session.Password == password ? "Ok" : "WrongPassword";
+    }
+
     private async Task<SessionMember> AddMember(Session session)
     {
         var client = _state.Clients[Context.ConnectionId];
-        var member = new SessionMember(client.ClientId, client.MachineName, client.IpAddress);
+        var member = new SessionMember(client.ClientId, client.MachineName, client.IpAddress, client.PublicKey);
         lock (session)
         {
             session.Members.Add((Context.ConnectionId, member));

@@ -13,7 +13,7 @@ public record MonthlyUsage(string Month, long Bytes);
 public record AccountDetails(string Email, string SerialNumber, string ProductName, string Subscription,
     long AllowedCloudSynchronizationVolumeInBytes, List<MonthlyUsage> UsageStatistics);
 
-public record SessionMember(string ClientId, string MachineName, string? IpAddress);
+public record SessionMember(string ClientId, string MachineName, string? IpAddress, string PublicKey);
 
 public record MemberState(string ClientId, string Type, string Json);
 
@@ -45,6 +45,8 @@ public class ConnectedClient
     public required string Email { get; init; }
 
     public string? IpAddress { get; init; }
+
+    public required string PublicKey { get; init; }
 }
 
 /// <summary>

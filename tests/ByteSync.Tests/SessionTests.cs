@@ -5,6 +5,7 @@ using ByteSync.Business.Sessions;
 using ByteSync.Common.Business.Misc;
 using ByteSync.ViewModels;
 using ByteSync.ViewModels.Misc;
+using ByteSync.ViewModels.TrustedNetworks;
 
 namespace ByteSync.Tests;
 
@@ -21,10 +22,29 @@ public class SessionTests
         join.SessionId = creator.MainWindowViewModel.SessionMain.SessionId;
         join.Password = creator.MainWindowViewModel.SessionMain.SessionPassword;
         join.JoinCommand.Execute().Subscribe();
+        await ValidateKeyCheck(joiner, creator);
         await TestServer.WaitUntil(() => creator.MainWindowViewModel.SessionMain.DataNodes.Count == 2
                                          && joiner.MainWindowViewModel.SessionMain.DataNodes.Count == 2);
 
         return (creator, joiner);
+    }
+
+    /// <summary>
+    /// Both sides of a key check validate it, as their users would after comparing the safety key.
+    /// </summary>
+    public static async Task<(AddTrustedClientViewModel Joiner, AddTrustedClientViewModel Member)> ValidateKeyCheck(
+        CompositionRoot joiner, CompositionRoot member, bool memberValidates = true)
+    {
+        var memberId = member.SettingsService.Settings.ClientId;
+        await TestServer.WaitUntil(() =>
+            joiner.MainWindowViewModel.Flyout.Content is AddTrustedClientViewModel { OtherClientId: var id } && id == memberId
+            && member.MainWindowViewModel.Flyout.Content is AddTrustedClientViewModel);
+        var joinerSide = (AddTrustedClientViewModel)joiner.MainWindowViewModel.Flyout.Content!;
+        var memberSide = (AddTrustedClientViewModel)member.MainWindowViewModel.Flyout.Content!;
+        await joinerSide.ValidateClientCommand.Execute();
+        await (memberValidates ? memberSide.ValidateClientCommand : memberSide.RejectClientCommand).Execute();
+
+        return (joinerSide, memberSide);
     }
 
     public static async Task Answer(MainWindowViewModel window, MessageBoxResult answer)
@@ -53,26 +73,29 @@ public class SessionTests
     {
         await TestServer.Shared();
         var creator = await TestServer.ConnectClient();
-        var joiner = (await TestServer.ConnectClient()).MainWindowViewModel;
+        var joinerRoot = await TestServer.ConnectClient();
+        var joiner = joinerRoot.MainWindowViewModel;
         creator.MainWindowViewModel.HomeMain.CreateCloudSession.CreateCommand.Execute().Subscribe();
         await TestServer.WaitUntil(() => creator.MainWindowViewModel.IsInSession);
         var join = joiner.HomeMain.JoinCloudSession;
 
-        async Task<string?> Join(string? id, string? password)
+        async Task Join(string? id, string? password, string? error)
         {
             join.SessionId = id;
             join.Password = password;
-            await join.JoinCommand.Execute();
-            return join.ErrorMessage;
+            join.JoinCommand.Execute().Subscribe();
+            await TestServer.WaitUntil(() => join.ErrorMessage?.StartsWith(error ?? "") == true);
         }
 
         var sessionId = creator.MainWindowViewModel.SessionMain.SessionId;
-        Assert.Equal("The session ID has not been entered. Please enter one before continuing.", await Join("", "x"));
-        Assert.StartsWith("The session password has not been entered", await Join(sessionId, ""));
-        Assert.StartsWith("The session was not found", await Join("NOSESSION", "x"));
-        Assert.Equal("The password provided is incorrect", await Join(sessionId, "WRONG"));
-        Assert.Null(await Join(sessionId, creator.MainWindowViewModel.SessionMain.SessionPassword));
+        await Join("", "x", "The session ID has not been entered.");
+        await Join(sessionId, "", "The session password has not been entered");
+        await Join("NOSESSION", "x", "The session was not found");
+        await Join(sessionId, "WRONG", "The password provided is incorrect");
 
+        join.Password = creator.MainWindowViewModel.SessionMain.SessionPassword;
+        join.JoinCommand.Execute().Subscribe();
+        await ValidateKeyCheck(joinerRoot, creator);
         await TestServer.WaitUntil(() => creator.MainWindowViewModel.SessionMain.DataNodes.Count == 2);
         Assert.Equal(["A", "B"], joiner.SessionMain.DataNodes.Select(n => n.HeaderViewModel.Letter));
         Assert.True(joiner.SessionMain.DataNodes[1].SourcesViewModel.IsLocalMachine);
@@ -85,6 +108,8 @@ public class SessionTests
         var (creator, joiner) = await TwoClientsInSession();
         var third = await TestServer.ConnectClient();
         _ = third.SessionService.JoinAsync(creator.SessionService.Session!.SessionId, creator.SessionService.Session.Password);
+        await ValidateKeyCheck(third, creator);
+        await ValidateKeyCheck(third, joiner);
         await TestServer.WaitUntil(() => creator.MainWindowViewModel.SessionMain.DataNodes.Count == 3);
 
         joiner.MainWindowViewModel.SessionMain.QuitSessionCommand.Execute().Subscribe();

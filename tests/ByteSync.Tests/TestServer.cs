@@ -1,6 +1,5 @@
 using System.Net;
 using System.Net.Sockets;
-using Avalonia.Threading;
 using CloudServer;
 using Microsoft.AspNetCore.Builder;
 
@@ -65,7 +64,6 @@ public sealed class TestServer : IAsyncDisposable
     {
         for (var i = 0; i < 200 && !condition(); i++)
         {
-            Dispatcher.UIThread.RunJobs();
             await Task.Delay(50);
         }
 

@@ -1,4 +1,11 @@
+using System.Security.Cryptography;
+
 namespace ByteSync.Business.Configurations;
+
+/// <summary>
+/// A client whose public key the user validated.
+/// </summary>
+public record TrustedPublicKey(string ClientId, string PublicKey, DateTime ValidationDateTimeUtc);
 
 /// <summary>
 /// What the user chose, kept in one JSON file in the app's data folder.
@@ -20,4 +27,17 @@ public class ApplicationSettings
     public string ServerUrl { get; set; } = "http://localhost:5180";
 
     public List<string> AcknowledgedAnnouncementIds { get; set; } = [];
+
+    public string? PublicKey { get; set; }
+
+    public string? PrivateKey { get; set; }
+
+    public List<TrustedPublicKey> TrustedPublicKeys { get; set; } = [];
+
+    public void CreateKeyPair()
+    {
+        using var rsa = RSA.Create(2048);
+        PublicKey = Convert.ToBase64String(rsa.ExportSubjectPublicKeyInfo());
+        PrivateKey = Convert.ToBase64String(rsa.ExportPkcs8PrivateKey());
+    }
 }

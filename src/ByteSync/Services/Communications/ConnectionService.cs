@@ -80,11 +80,14 @@ public class ConnectionService : ReactiveObject
         Account = null;
     }
 
-    private async Task SignInAsync()
+    /// <summary>
+    /// Signs in again after the key pair changed, so that the server hands the new public key on.
+    /// </summary>
+    public async Task SignInAsync()
     {
         var settings = _settingsService.Settings;
         Account = await HubConnection.InvokeAsync<AccountDetails>("SignIn", settings.Email, settings.ClientId,
-            Environment.MachineName);
+            Environment.MachineName, settings.PublicKey);
         Status = ConnectionStatuses.Connected;
     }
 }

@@ -15,8 +15,14 @@ public class ApplicationSettingsService
             ? JsonSerializer.Deserialize<ApplicationSettings>(File.ReadAllText(path))!
             : new ApplicationSettings();
 
-        // Saved at once, so that a client id made here stays this client's.
-        Update(_ => { });
+        // Saved at once, so that a client id or key pair made here stays this client's.
+        Update(settings =>
+        {
+            if (settings.PublicKey == null)
+            {
+                settings.CreateKeyPair();
+            }
+        });
     }
 
     /// <summary>

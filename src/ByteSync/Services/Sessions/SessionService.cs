@@ -6,11 +6,12 @@ using ByteSync.Business.Sessions;
 using ByteSync.Common.Business.Misc;
 using ByteSync.Services.Communications;
 using ByteSync.Services.Configurations;
+using ByteSync.Services.TrustedNetworks;
 using Microsoft.AspNetCore.SignalR.Client;
 
 namespace ByteSync.Services.Sessions;
 
-public record ServerSessionMember(string ClientId, string MachineName, string? IpAddress);
+public record ServerSessionMember(string ClientId, string MachineName, string? IpAddress, string PublicKey);
 
 public record MemberState(string ClientId, string Type, string Json);
 
@@ -30,12 +31,15 @@ public class SessionService : ReactiveObject
 
     private readonly ConnectionService _connectionService;
     private readonly ApplicationSettingsService _settingsService;
+    private readonly TrustService _trustService;
     private readonly Subject<Unit> _changed = new();
     private readonly Subject<(SessionMember Member, string Type, string Json)> _stateReceived = new();
     private CloudSession? _session;
 
-    public SessionService(ConnectionService connectionService, ApplicationSettingsService settingsService)
+    public SessionService(ConnectionService connectionService, ApplicationSettingsService settingsService,
+        TrustService trustService)
     {
+        _trustService = trustService;
         _connectionService = connectionService;
         _settingsService = settingsService;
 
@@ -101,6 +105,13 @@ public class SessionService : ReactiveObject
         if (string.IsNullOrWhiteSpace(password))
         {
             return "JoinCloudSession_PasswordMissing";
+        }
+
+        var check = await _connectionService.HubConnection.InvokeAsync<JoinSessionResult>("GetSessionMembers",
+            sessionId.Trim(), password.Trim());
+        if (check.Status == "Ok" && !await _trustService.CheckMembersAsync(check.Members))
+        {
+            return "JoinCloudSession_TrustCheckFailed";
         }
 
         var result = await _connectionService.HubConnection.InvokeAsync<JoinSessionResult>("JoinSession",
