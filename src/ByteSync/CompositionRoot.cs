@@ -1,5 +1,6 @@
 using ByteSync.Services.Communications;
 using ByteSync.Services.Configurations;
+using ByteSync.Services.Inventories;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Sessions;
 using ByteSync.Services.Themes;
@@ -34,6 +35,7 @@ public class CompositionRoot
         var flyout = new FlyoutContainerViewModel(LocalizationService);
         TrustService = new TrustService(SettingsService, ConnectionService, flyout);
         SessionService = new SessionService(ConnectionService, SettingsService, TrustService);
+        InventoryService = new InventoryService(SessionService);
         var generalSettings = new GeneralSettingsViewModel(new SelectLocaleViewModel(LocalizationService),
             ThemeService, SettingsService);
 
@@ -42,7 +44,7 @@ public class CompositionRoot
         var homeMain = new HomeMainViewModel(new CreateCloudSessionViewModel(SessionService),
             new JoinCloudSessionViewModel(SessionService, LocalizationService));
         var sessionMain = new SessionMainViewModel(SessionService, LocalizationService, flyout,
-            new SessionSettingsEditViewModel(SessionService, LocalizationService));
+            new SessionSettingsEditViewModel(SessionService, LocalizationService), InventoryService);
         var updateDetails = new UpdateDetailsViewModel(ConnectionService, new UpdateService(SettingsService),
             LocalizationService);
 
@@ -64,6 +66,8 @@ public class CompositionRoot
     public SessionService SessionService { get; }
 
     public TrustService TrustService { get; }
+
+    public InventoryService InventoryService { get; }
 
     public MainWindowViewModel MainWindowViewModel { get; }
 }

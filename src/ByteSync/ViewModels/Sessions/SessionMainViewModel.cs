@@ -1,9 +1,11 @@
 using System.Reactive;
 using ByteSync.Business;
+using ByteSync.Services.Inventories;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Sessions;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.Sessions.DataNodes;
+using ByteSync.ViewModels.Sessions.Inventories;
 using ByteSync.ViewModels.Sessions.Managing;
 
 namespace ByteSync.ViewModels.Sessions;
@@ -14,12 +16,28 @@ namespace ByteSync.ViewModels.Sessions;
 public class SessionMainViewModel : ViewModelBase
 {
     private readonly SessionService _sessionService;
+    private readonly InventoryService _inventoryService;
 
     public SessionMainViewModel(SessionService sessionService, LocalizationService localizationService,
-        FlyoutContainerViewModel flyout, SessionSettingsEditViewModel sessionSettingsEdit)
+        FlyoutContainerViewModel flyout, SessionSettingsEditViewModel sessionSettingsEdit, InventoryService inventoryService)
     {
         _sessionService = sessionService;
+        _inventoryService = inventoryService;
         SessionSettingsEdit = sessionSettingsEdit;
+        InventoryGlobalStatus = new InventoryGlobalStatusViewModel(inventoryService, localizationService, flyout);
+        InventoryLocalStatus = new InventoryLocalStatusViewModel(inventoryService, localizationService);
+        InventoryLocalIdentification = new InventoryLocalIdentificationViewModel(inventoryService, localizationService);
+        inventoryService.Changed.Subscribe(_ =>
+        {
+            this.RaisePropertyChanged(nameof(IsInventoryStarted));
+            this.RaisePropertyChanged(nameof(CanStartInventory));
+        });
+        StartInventoryCommand = ReactiveCommand.CreateFromTask(async () =>
+        {
+            var error = await inventoryService.StartAsync();
+            StartInventoryError = error == null ? null : localizationService[error];
+            this.RaisePropertyChanged(nameof(StartInventoryError));
+        });
 
         sessionService.Changed.Subscribe(_ =>
         {
@@ -29,6 +47,7 @@ public class SessionMainViewModel : ViewModelBase
             this.RaisePropertyChanged(nameof(DataNodes));
             this.RaisePropertyChanged(nameof(SessionId));
             this.RaisePropertyChanged(nameof(SessionPassword));
+            this.RaisePropertyChanged(nameof(CanStartInventory));
         });
 
         QuitSessionCommand = ReactiveCommand.CreateFromTask(async () =>
@@ -52,4 +71,18 @@ public class SessionMainViewModel : ViewModelBase
     public SessionSettingsEditViewModel SessionSettingsEdit { get; }
 
     public ReactiveCommand<Unit, Unit> QuitSessionCommand { get; }
+
+    public bool CanStartInventory => _sessionService.Session?.IsCreator == true && !_inventoryService.IsStarted;
+
+    public bool IsInventoryStarted => _inventoryService.IsStarted;
+
+    public string? StartInventoryError { get; private set; }
+
+    public ReactiveCommand<Unit, Unit> StartInventoryCommand { get; }
+
+    public InventoryGlobalStatusViewModel InventoryGlobalStatus { get; }
+
+    public InventoryLocalStatusViewModel InventoryLocalStatus { get; }
+
+    public InventoryLocalIdentificationViewModel InventoryLocalIdentification { get; }
 }
