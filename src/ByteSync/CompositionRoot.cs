@@ -15,6 +15,7 @@ using ByteSync.ViewModels.Localizations;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.Profiles;
 using ByteSync.ViewModels.Sessions;
+using ByteSync.ViewModels.Sessions.Comparisons.Results;
 using ByteSync.ViewModels.Sessions.Managing;
 using ByteSync.ViewModels.TrustedNetworks;
 
@@ -44,7 +45,8 @@ public class CompositionRoot
         var homeMain = new HomeMainViewModel(new CreateCloudSessionViewModel(SessionService),
             new JoinCloudSessionViewModel(SessionService, LocalizationService));
         var sessionMain = new SessionMainViewModel(SessionService, LocalizationService, flyout,
-            new SessionSettingsEditViewModel(SessionService, LocalizationService), InventoryService);
+            new SessionSettingsEditViewModel(SessionService, LocalizationService), InventoryService,
+            new ComparisonResultViewModel(InventoryService, SessionService, LocalizationService, SettingsService));
         var updateDetails = new UpdateDetailsViewModel(ConnectionService, new UpdateService(SettingsService),
             LocalizationService);
 

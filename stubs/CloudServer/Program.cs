@@ -34,6 +34,8 @@ public static class CloudServerProgram
         app.MapHub<CloudHub>("/hub");
         app.MapGet("/releases/{version}", (string version, ServerState state) =>
             state.SoftwareVersions.FirstOrDefault(v => v.Version == version)?.ReleaseNotes ?? "");
+        app.MapGet("/docs/filter", () =>
+            "Filter: each tag keeps the items whose path contains it, whatever the case; an item must match every tag.");
         app.MapGet("/updates/{version}", (string version, ServerState state) =>
             Results.File(state.MakeUpdatePackage(app.Configuration["UpdatePackageFolder"]), "application/zip"));
 

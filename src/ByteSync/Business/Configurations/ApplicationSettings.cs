@@ -26,6 +26,11 @@ public class ApplicationSettings
 
     public string ServerUrl { get; set; } = "http://localhost:5180";
 
+    /// <summary>
+    /// Where the filter's syntax is described; when unset, the server's page.
+    /// </summary>
+    public string? DocumentationUrl { get; set; }
+
     public List<string> AcknowledgedAnnouncementIds { get; set; } = [];
 
     public string? PublicKey { get; set; }

@@ -4,6 +4,7 @@ using ByteSync.Services.Inventories;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Sessions;
 using ByteSync.ViewModels.Misc;
+using ByteSync.ViewModels.Sessions.Comparisons.Results;
 using ByteSync.ViewModels.Sessions.DataNodes;
 using ByteSync.ViewModels.Sessions.Inventories;
 using ByteSync.ViewModels.Sessions.Managing;
@@ -19,8 +20,10 @@ public class SessionMainViewModel : ViewModelBase
     private readonly InventoryService _inventoryService;
 
     public SessionMainViewModel(SessionService sessionService, LocalizationService localizationService,
-        FlyoutContainerViewModel flyout, SessionSettingsEditViewModel sessionSettingsEdit, InventoryService inventoryService)
+        FlyoutContainerViewModel flyout, SessionSettingsEditViewModel sessionSettingsEdit, InventoryService inventoryService,
+        ComparisonResultViewModel comparisonResult)
     {
+        ComparisonResult = comparisonResult;
         _sessionService = sessionService;
         _inventoryService = inventoryService;
         SessionSettingsEdit = sessionSettingsEdit;
@@ -81,6 +84,8 @@ public class SessionMainViewModel : ViewModelBase
     public ReactiveCommand<Unit, Unit> StartInventoryCommand { get; }
 
     public InventoryGlobalStatusViewModel InventoryGlobalStatus { get; }
+
+    public ComparisonResultViewModel ComparisonResult { get; }
 
     public InventoryLocalStatusViewModel InventoryLocalStatus { get; }
 

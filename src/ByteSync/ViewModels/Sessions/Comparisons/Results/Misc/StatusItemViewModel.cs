@@ -1,5 +1,11 @@
+using Avalonia.Media;
+
 namespace ByteSync.ViewModels.Sessions.Comparisons.Results.Misc;
 
-public class StatusItemViewModel : ViewModelBase
+/// <summary>
+/// The letters of the inventories that hold the same thing, on the group's colour.
+/// </summary>
+public record StatusItemViewModel(string Letter, IBrush BackBrush, IBrush ForeBrush)
 {
+    public double Width => 20 * Letter.Length;
 }
