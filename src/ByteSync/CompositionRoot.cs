@@ -1,3 +1,4 @@
+using ByteSync.Services.Actions;
 using ByteSync.Services.Communications;
 using ByteSync.Services.Configurations;
 using ByteSync.Services.Inventories;
@@ -37,6 +38,7 @@ public class CompositionRoot
         TrustService = new TrustService(SettingsService, ConnectionService, flyout);
         SessionService = new SessionService(ConnectionService, SettingsService, TrustService);
         InventoryService = new InventoryService(SessionService);
+        ActionService = new ActionService(SessionService, LocalizationService);
         var generalSettings = new GeneralSettingsViewModel(new SelectLocaleViewModel(LocalizationService),
             ThemeService, SettingsService);
 
@@ -46,7 +48,8 @@ public class CompositionRoot
             new JoinCloudSessionViewModel(SessionService, LocalizationService));
         var sessionMain = new SessionMainViewModel(SessionService, LocalizationService, flyout,
             new SessionSettingsEditViewModel(SessionService, LocalizationService), InventoryService,
-            new ComparisonResultViewModel(InventoryService, SessionService, LocalizationService, SettingsService));
+            new ComparisonResultViewModel(InventoryService, SessionService, LocalizationService, SettingsService,
+                ActionService, flyout));
         var updateDetails = new UpdateDetailsViewModel(ConnectionService, new UpdateService(SettingsService),
             LocalizationService);
 
@@ -70,6 +73,8 @@ public class CompositionRoot
     public TrustService TrustService { get; }
 
     public InventoryService InventoryService { get; }
+
+    public ActionService ActionService { get; }
 
     public MainWindowViewModel MainWindowViewModel { get; }
 }

@@ -60,7 +60,7 @@ public class InventoryTests
         var big = MakeTree();
         await using (var file = File.Create(Path.Combine(big, "big.bin")))
         {
-            file.SetLength(1L << 31);
+            file.SetLength(1L << 36);
         }
 
         var session = creator.MainWindowViewModel.SessionMain;

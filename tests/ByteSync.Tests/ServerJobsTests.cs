@@ -9,7 +9,8 @@ public class ServerJobsTests
     [AvaloniaFact]
     public async Task Connection_status_follows_the_link()
     {
-        await using var server = new TestServer();
+        // Left running after the test, so that its client doesn't go on retrying while later tests run.
+        var server = new TestServer();
         await server.StartAsync();
         var status = (await TestServer.ConnectClient()).MainWindowViewModel.ConnectionStatus;
 

@@ -9,7 +9,7 @@ namespace ByteSync.Tests;
 /// The server stand-in, started in the test on a free loopback port that the clients' settings name.
 /// Its update package is a folder holding one file.
 /// </summary>
-public sealed class TestServer : IAsyncDisposable
+public sealed class TestServer
 {
     private static TestServer? _shared;
     private WebApplication? _app;
@@ -54,11 +54,6 @@ public sealed class TestServer : IAsyncDisposable
     {
         await _app!.StopAsync(new CancellationTokenSource(200).Token);
         await _app.DisposeAsync();
-    }
-
-    public async ValueTask DisposeAsync()
-    {
-        await StopAsync();
     }
     public static async Task WaitUntil(Func<bool> condition)
     {

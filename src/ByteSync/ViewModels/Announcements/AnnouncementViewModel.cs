@@ -27,12 +27,18 @@ public class AnnouncementViewModel : ViewModelBase
 
         connectionService.WhenAnyValue(c => c.Status)
             .Where(status => status == ConnectionStatuses.Connected)
-            .SelectMany(_ => connectionService.HubConnection.InvokeAsync<List<Announcement>>("GetAnnouncements"))
             .ObserveOn(RxApp.MainThreadScheduler)
-            .Subscribe(announcements =>
+            .Subscribe(async _ =>
             {
-                _announcements = announcements;
-                Refresh();
+                try
+                {
+                    _announcements = await connectionService.HubConnection.InvokeAsync<List<Announcement>>("GetAnnouncements");
+                    Refresh();
+                }
+                catch (Exception)
+                {
+                    // The link dropped; the announcements are asked for again once it is back.
+                }
             });
         localizationService.WhenAnyValue(l => l.CurrentCulture).Subscribe(_ => Refresh());
 

@@ -33,14 +33,21 @@ public class UpdateDetailsViewModel : ViewModelBase
 
         connectionService.WhenAnyValue(c => c.Status)
             .Where(status => status == ConnectionStatuses.Connected)
-            .SelectMany(_ => connectionService.HubConnection.InvokeAsync<List<SoftwareVersion>>("GetSoftwareVersions"))
             .ObserveOn(RxApp.MainThreadScheduler)
-            .Subscribe(versions =>
+            .Subscribe(async _ =>
             {
-                _newerVersions = versions.Where(v => Version.Parse(v.Version) > UpdateService.CurrentVersion)
-                    .OrderByDescending(v => Version.Parse(v.Version))
-                    .ToList();
-                RaiseTextsChanged();
+                try
+                {
+                    var versions = await connectionService.HubConnection.InvokeAsync<List<SoftwareVersion>>("GetSoftwareVersions");
+                    _newerVersions = versions.Where(v => Version.Parse(v.Version) > UpdateService.CurrentVersion)
+                        .OrderByDescending(v => Version.Parse(v.Version))
+                        .ToList();
+                    RaiseTextsChanged();
+                }
+                catch (Exception)
+                {
+                    // The link dropped; the versions are asked for again once it is back.
+                }
             });
         localizationService.WhenAnyValue(l => l.CurrentCulture).Subscribe(_ => RaiseTextsChanged());
 

@@ -2,12 +2,15 @@ using System.Collections.ObjectModel;
 using System.Reactive;
 using System.Reactive.Linq;
 using ByteSync.Business.Sessions;
+using ByteSync.Services.Actions;
 using ByteSync.Services.Comparisons;
 using ByteSync.Services.Configurations;
 using ByteSync.Services.Inventories;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Misc;
 using ByteSync.Services.Sessions;
+using ByteSync.ViewModels.Misc;
+using ByteSync.ViewModels.Sessions.Comparisons.Actions;
 using ByteSync.ViewModels.Sessions.Comparisons.Results.Misc;
 
 namespace ByteSync.ViewModels.Sessions.Comparisons.Results;
@@ -22,14 +25,27 @@ public class ComparisonResultViewModel : ViewModelBase
 
     private readonly SessionService _sessionService;
     private readonly LocalizationService _localizationService;
+    private readonly ActionService _actionService;
     private List<ComparisonItem>? _items;
     private List<string> _letters = [];
 
     public ComparisonResultViewModel(InventoryService inventoryService, SessionService sessionService,
-        LocalizationService localizationService, ApplicationSettingsService settingsService)
+        LocalizationService localizationService, ApplicationSettingsService settingsService, ActionService actionService,
+        FlyoutContainerViewModel flyout)
     {
         _sessionService = sessionService;
         _localizationService = localizationService;
+        _actionService = actionService;
+        ManageSynchronizationRules = new ManageSynchronizationRulesViewModel(actionService, flyout, localizationService);
+        actionService.Changed.Subscribe(_ => this.RaisePropertyChanged(nameof(ComparisonItems)));
+        AddManualActionCommand = ReactiveCommand.Create(() => flyout.Show("Shell_CreateTargetedAction",
+            new TargetedActionGlobalViewModel(actionService, flyout, localizationService,
+                SelectedItems.Select(i => i.ComparisonItem).ToList())));
+        DeleteManualActionsCommand = ReactiveCommand.CreateFromTask(() => actionService.UpdateAsync(actionService.Actions with
+        {
+            TargetedActions = actionService.Actions.TargetedActions
+                .Where(t => !SelectedItems.Any(i => i.ComparisonItem.Key == t.Key && i.ComparisonItem.Type == t.Type)).ToList()
+        }));
 
         inventoryService.Changed.Subscribe(_ =>
         {
@@ -90,7 +106,8 @@ public class ComparisonResultViewModel : ViewModelBase
             var withParts = _sessionService.DataNodes.Where(n => n.Node.DataSources.Count > 1).Select(n => n.Letter).ToHashSet();
 
             return FilteredItems.Skip((PageParameters.CurrentPage - 1) * PageSize).Take(PageSize)
-                .Select(item => new ComparisonItemViewModel(item, _letters, withParts, _localizationService))
+                .Select(item => new ComparisonItemViewModel(item, _letters, withParts, _localizationService, _actionService,
+                    CanManageActions))
                 .ToList();
         }
     }
@@ -124,6 +141,12 @@ public class ComparisonResultViewModel : ViewModelBase
     public bool IsCloudProfileSession => false;
 
     public ReactiveCommand<Unit, Unit> OpenSyntaxDocumentationCommand { get; }
+
+    public ManageSynchronizationRulesViewModel ManageSynchronizationRules { get; }
+
+    public ReactiveCommand<Unit, Unit> AddManualActionCommand { get; }
+
+    public ReactiveCommand<Unit, Unit> DeleteManualActionsCommand { get; }
 
     private string? InventoryName(int index) =>
         index < _letters.Count

@@ -1,3 +1,5 @@
+using System.Reactive;
+using ByteSync.Services.Actions;
 using ByteSync.Services.Comparisons;
 using ByteSync.Services.Localizations;
 
@@ -6,13 +8,27 @@ namespace ByteSync.ViewModels.Sessions.Comparisons.Results.Misc;
 public record PathIdentity(string LinkingKeyValue);
 
 /// <summary>
+/// An action the item will get: "T" for a targeted action, which can be removed here, "R" for a rule's.
+/// </summary>
+public record SynchronizationActionViewModel(string Letter, string Actions, bool IsEditableOrRemovable,
+    ReactiveCommand<Unit, Unit> RemoveCommand);
+
+/// <summary>
 /// A row of the comparison: the item's key, what each inventory holds under it, and how they compare.
 /// </summary>
 public class ComparisonItemViewModel : ViewModelBase
 {
     public ComparisonItemViewModel(ComparisonItem item, IReadOnlyList<string> letters, ISet<string> lettersWithParts,
-        LocalizationService localizationService)
+        LocalizationService localizationService, ActionService? actionService = null, bool canManageActions = false)
     {
+        SynchronizationActions = actionService == null
+            ? []
+            : ActionEngine.ActionsOf(item, actionService.Actions).Select(a => new SynchronizationActionViewModel(
+                a.Targeted == null ? "R" : "T", actionService.Describe(a.Action), a.Targeted != null && canManageActions,
+                ReactiveCommand.CreateFromTask(() => actionService.UpdateAsync(actionService.Actions with
+                {
+                    TargetedActions = actionService.Actions.TargetedActions.Where(t => t != a.Targeted).ToList()
+                })))).ToList();
         ComparisonItem = item;
         PathIdentity = new PathIdentity(item.Key);
         ContentRepartitionViewModel = new ContentRepartitionViewModel(item, letters);
@@ -49,4 +65,6 @@ public class ComparisonItemViewModel : ViewModelBase
     public ContentRepartitionViewModel ContentRepartitionViewModel { get; }
 
     public ItemSynchronizationStatusViewModel ItemSynchronizationStatusViewModel { get; } = new();
+
+    public List<SynchronizationActionViewModel> SynchronizationActions { get; }
 }

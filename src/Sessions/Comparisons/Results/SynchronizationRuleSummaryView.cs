@@ -1,7 +1,0 @@
-using Avalonia.Controls;
-
-namespace ByteSync.Views.Sessions.Comparisons.Results;
-
-public class SynchronizationRuleSummaryView : UserControl
-{
-}
