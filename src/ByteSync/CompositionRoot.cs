@@ -4,6 +4,7 @@ using ByteSync.Services.Configurations;
 using ByteSync.Services.Inventories;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Sessions;
+using ByteSync.Services.Synchronizations;
 using ByteSync.Services.Themes;
 using ByteSync.Services.TrustedNetworks;
 using ByteSync.Services.Updates;
@@ -18,6 +19,7 @@ using ByteSync.ViewModels.Profiles;
 using ByteSync.ViewModels.Sessions;
 using ByteSync.ViewModels.Sessions.Comparisons.Results;
 using ByteSync.ViewModels.Sessions.Managing;
+using ByteSync.ViewModels.Sessions.Synchronizations;
 using ByteSync.ViewModels.TrustedNetworks;
 
 namespace ByteSync;
@@ -39,6 +41,7 @@ public class CompositionRoot
         SessionService = new SessionService(ConnectionService, SettingsService, TrustService);
         InventoryService = new InventoryService(SessionService);
         ActionService = new ActionService(SessionService, LocalizationService);
+        SynchronizationService = new SynchronizationService(SessionService, InventoryService, ActionService, ConnectionService);
         var generalSettings = new GeneralSettingsViewModel(new SelectLocaleViewModel(LocalizationService),
             ThemeService, SettingsService);
 
@@ -49,7 +52,8 @@ public class CompositionRoot
         var sessionMain = new SessionMainViewModel(SessionService, LocalizationService, flyout,
             new SessionSettingsEditViewModel(SessionService, LocalizationService), InventoryService,
             new ComparisonResultViewModel(InventoryService, SessionService, LocalizationService, SettingsService,
-                ActionService, flyout));
+                ActionService, flyout, SynchronizationService),
+            new SynchronizationMainViewModel(SynchronizationService, SessionService, LocalizationService, SettingsService, flyout));
         var updateDetails = new UpdateDetailsViewModel(ConnectionService, new UpdateService(SettingsService),
             LocalizationService);
 
@@ -75,6 +79,8 @@ public class CompositionRoot
     public InventoryService InventoryService { get; }
 
     public ActionService ActionService { get; }
+
+    public SynchronizationService SynchronizationService { get; }
 
     public MainWindowViewModel MainWindowViewModel { get; }
 }

@@ -72,6 +72,21 @@ public class CloudHub : Hub
         }
     }
 
+    /// <summary>
+    /// Relays a piece of a file's content to one client, counting its bytes for the sender's account.
+    /// </summary>
+    public async Task SendFileChunk(string clientId, FileChunk chunk)
+    {
+        var email = _state.Clients[Context.ConnectionId].Email;
+        _state.Usage.AddOrUpdate((email, DateTime.UtcNow.ToString("yyyy-MM")), chunk.Data.Length,
+            (_, bytes) => bytes + chunk.Data.Length);
+        var target = _state.Clients.FirstOrDefault(c => c.Value.ClientId == clientId);
+        if (target.Key != null)
+        {
+            await Clients.Client(target.Key).SendAsync("FileChunk", chunk);
+        }
+    }
+
     public async Task<JoinSessionResult> JoinSession(string sessionId, string password)
     {
         var status = CheckSession(sessionId, password, out var session);

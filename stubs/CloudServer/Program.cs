@@ -36,6 +36,7 @@ public static class CloudServerProgram
             state.SoftwareVersions.FirstOrDefault(v => v.Version == version)?.ReleaseNotes ?? "");
         app.MapGet("/docs/filter", () =>
             "Filter: each tag keeps the items whose path contains it, whatever the case; an item must match every tag.");
+        app.MapGet("/rating", () => "Rating: a stand-in page; the app's rating sites can't be reached from here.");
         app.MapGet("/updates/{version}", (string version, ServerState state) =>
             Results.File(state.MakeUpdatePackage(app.Configuration["UpdatePackageFolder"]), "application/zip"));
 

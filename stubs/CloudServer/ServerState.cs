@@ -19,6 +19,8 @@ public record MemberState(string ClientId, string Type, string Json);
 
 public record CreateSessionResult(string SessionId, string Password, SessionMember Member);
 
+public record FileChunk(int ActionId, byte[] Data, bool IsLast, string? Error);
+
 public record JoinSessionResult(string Status, List<SessionMember> Members, List<MemberState> States);
 
 /// <summary>

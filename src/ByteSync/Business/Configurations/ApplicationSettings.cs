@@ -31,6 +31,8 @@ public class ApplicationSettings
     /// </summary>
     public string? DocumentationUrl { get; set; }
 
+    public bool DoNotAskRatingAgain { get; set; }
+
     public List<string> AcknowledgedAnnouncementIds { get; set; } = [];
 
     public string? PublicKey { get; set; }

@@ -138,11 +138,14 @@ public class InventoryBuilder
         if (isKept)
         {
             items.Add((new InventoryItem(Key(entry, root), part, isFile ? FileSystemTypes.File : FileSystemTypes.Directory,
-                size, entry.LastWriteTimeUtc), entry.FullName));
+                size, entry.LastWriteTimeUtc, RelativePath: RelativePath(entry, root)), entry.FullName));
         }
     }
 
     private string Key(FileSystemInfo entry, string root) => _options.MatchingMode == MatchingModes.Flat
         ? entry.Name
-        : "/" + Path.GetRelativePath(root, entry.FullName).Replace('\\', '/');
+        : RelativePath(entry, root);
+
+    private static string RelativePath(FileSystemInfo entry, string root) =>
+        "/" + Path.GetRelativePath(root, entry.FullName).Replace('\\', '/');
 }

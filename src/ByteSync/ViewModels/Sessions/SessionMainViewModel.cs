@@ -8,6 +8,7 @@ using ByteSync.ViewModels.Sessions.Comparisons.Results;
 using ByteSync.ViewModels.Sessions.DataNodes;
 using ByteSync.ViewModels.Sessions.Inventories;
 using ByteSync.ViewModels.Sessions.Managing;
+using ByteSync.ViewModels.Sessions.Synchronizations;
 
 namespace ByteSync.ViewModels.Sessions;
 
@@ -21,8 +22,9 @@ public class SessionMainViewModel : ViewModelBase
 
     public SessionMainViewModel(SessionService sessionService, LocalizationService localizationService,
         FlyoutContainerViewModel flyout, SessionSettingsEditViewModel sessionSettingsEdit, InventoryService inventoryService,
-        ComparisonResultViewModel comparisonResult)
+        ComparisonResultViewModel comparisonResult, SynchronizationMainViewModel synchronizationMain)
     {
+        SynchronizationMain = synchronizationMain;
         ComparisonResult = comparisonResult;
         _sessionService = sessionService;
         _inventoryService = inventoryService;
@@ -86,6 +88,8 @@ public class SessionMainViewModel : ViewModelBase
     public InventoryGlobalStatusViewModel InventoryGlobalStatus { get; }
 
     public ComparisonResultViewModel ComparisonResult { get; }
+
+    public SynchronizationMainViewModel SynchronizationMain { get; }
 
     public InventoryLocalStatusViewModel InventoryLocalStatus { get; }
 

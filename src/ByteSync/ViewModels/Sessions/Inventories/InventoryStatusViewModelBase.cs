@@ -34,7 +34,7 @@ public abstract class InventoryStatusViewModelBase : ViewModelBase
         : statuses.All(s => s == SessionMemberStatuses.Finished) ? "Success"
         : "Running";
 
-    protected static string Icon(string outcome) => outcome switch
+    public static string Icon(string outcome) => outcome switch
     {
         "Success" => "RegularCheckCircle",
         "Cancelled" => "RegularMinusCircle",
@@ -42,7 +42,7 @@ public abstract class InventoryStatusViewModelBase : ViewModelBase
         _ => "RegularSearch"
     };
 
-    protected static IBrush Brush(string outcome) => outcome is "Success" or "Running"
+    public static IBrush Brush(string outcome) => outcome is "Success" or "Running"
         ? (IBrush)Application.Current!.Resources["AccentTextForeGround"]!
         : Brushes.Firebrick;
 }

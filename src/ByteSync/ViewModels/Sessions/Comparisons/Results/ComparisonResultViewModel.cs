@@ -9,6 +9,7 @@ using ByteSync.Services.Inventories;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Misc;
 using ByteSync.Services.Sessions;
+using ByteSync.Services.Synchronizations;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.Sessions.Comparisons.Actions;
 using ByteSync.ViewModels.Sessions.Comparisons.Results.Misc;
@@ -26,13 +27,17 @@ public class ComparisonResultViewModel : ViewModelBase
     private readonly SessionService _sessionService;
     private readonly LocalizationService _localizationService;
     private readonly ActionService _actionService;
+    private readonly SynchronizationService _synchronizationService;
     private List<ComparisonItem>? _items;
     private List<string> _letters = [];
 
     public ComparisonResultViewModel(InventoryService inventoryService, SessionService sessionService,
         LocalizationService localizationService, ApplicationSettingsService settingsService, ActionService actionService,
-        FlyoutContainerViewModel flyout)
+        FlyoutContainerViewModel flyout, SynchronizationService synchronizationService)
     {
+        _synchronizationService = synchronizationService;
+        synchronizationService.Changed.Select(_ => synchronizationService.Progresses.Values.Sum(p => p.DoneActionIds.Count + p.FailedActionIds.Count))
+            .DistinctUntilChanged().Subscribe(_ => this.RaisePropertyChanged(nameof(ComparisonItems)));
         _sessionService = sessionService;
         _localizationService = localizationService;
         _actionService = actionService;
@@ -107,7 +112,7 @@ public class ComparisonResultViewModel : ViewModelBase
 
             return FilteredItems.Skip((PageParameters.CurrentPage - 1) * PageSize).Take(PageSize)
                 .Select(item => new ComparisonItemViewModel(item, _letters, withParts, _localizationService, _actionService,
-                    CanManageActions))
+                    CanManageActions) { ItemSynchronizationStatusViewModel = SynchronizationStatus(item) })
                 .ToList();
         }
     }
@@ -147,6 +152,13 @@ public class ComparisonResultViewModel : ViewModelBase
     public ReactiveCommand<Unit, Unit> AddManualActionCommand { get; }
 
     public ReactiveCommand<Unit, Unit> DeleteManualActionsCommand { get; }
+
+    private ItemSynchronizationStatusViewModel SynchronizationStatus(ComparisonItem item)
+    {
+        var (success, error) = _synchronizationService.StatusOf(item);
+
+        return new ItemSynchronizationStatusViewModel { ShowSyncSuccessStatus = success, ShowSyncErrorStatus = error };
+    }
 
     private string? InventoryName(int index) =>
         index < _letters.Count

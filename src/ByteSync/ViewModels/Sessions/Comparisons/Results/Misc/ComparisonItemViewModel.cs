@@ -64,7 +64,7 @@ public class ComparisonItemViewModel : ViewModelBase
 
     public ContentRepartitionViewModel ContentRepartitionViewModel { get; }
 
-    public ItemSynchronizationStatusViewModel ItemSynchronizationStatusViewModel { get; } = new();
+    public ItemSynchronizationStatusViewModel ItemSynchronizationStatusViewModel { get; init; } = new();
 
     public List<SynchronizationActionViewModel> SynchronizationActions { get; }
 }

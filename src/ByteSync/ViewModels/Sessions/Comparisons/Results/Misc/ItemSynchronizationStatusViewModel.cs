@@ -5,7 +5,7 @@ namespace ByteSync.ViewModels.Sessions.Comparisons.Results.Misc;
 /// </summary>
 public class ItemSynchronizationStatusViewModel : ViewModelBase
 {
-    public bool ShowSyncSuccessStatus { get; set; }
+    public bool ShowSyncSuccessStatus { get; init; }
 
-    public bool ShowSyncErrorStatus { get; set; }
+    public bool ShowSyncErrorStatus { get; init; }
 }
