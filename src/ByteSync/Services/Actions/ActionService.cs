@@ -29,7 +29,11 @@ public class ActionService
             Actions = JsonSerializer.Deserialize<SessionActions>(message.Json)!;
             _changed.OnNext(Unit.Default);
         });
-        sessionService.WhenAnyValue(s => s.Session).Where(s => s == null).Subscribe(_ => Actions = new SessionActions([], []));
+        sessionService.WhenAnyValue(s => s.Session).Where(s => s == null).Subscribe(_ =>
+        {
+            Actions = new SessionActions([], []);
+            _changed.OnNext(Unit.Default);
+        });
     }
 
     public SessionActions Actions { get; private set; } = new([], []);

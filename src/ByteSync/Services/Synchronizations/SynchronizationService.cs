@@ -76,6 +76,11 @@ public class SynchronizationService
             Progresses.Clear();
             _done.Clear();
             _failed.Clear();
+            foreach (var content in _contents.Values.Where(c => c.Task.IsCompletedSuccessfully))
+            {
+                File.Delete(content.Task.Result);
+            }
+
             _contents.Clear();
             foreach (var file in _incoming.Values)
             {
