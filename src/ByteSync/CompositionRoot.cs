@@ -2,7 +2,9 @@ using ByteSync.Services.Actions;
 using ByteSync.Services.Communications;
 using ByteSync.Services.Configurations;
 using ByteSync.Services.Inventories;
+using ByteSync.Services.Lobbies;
 using ByteSync.Services.Localizations;
+using ByteSync.Services.Profiles;
 using ByteSync.Services.Sessions;
 using ByteSync.Services.Synchronizations;
 using ByteSync.Services.Themes;
@@ -13,6 +15,7 @@ using ByteSync.ViewModels.AccountDetails;
 using ByteSync.ViewModels.Announcements;
 using ByteSync.ViewModels.Headers;
 using ByteSync.ViewModels.Home;
+using ByteSync.ViewModels.Lobbies;
 using ByteSync.ViewModels.Localizations;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.Profiles;
@@ -42,6 +45,10 @@ public class CompositionRoot
         InventoryService = new InventoryService(SessionService);
         ActionService = new ActionService(SessionService, LocalizationService);
         SynchronizationService = new SynchronizationService(SessionService, InventoryService, ActionService, ConnectionService);
+        ProfileService = new ProfileService(SettingsService, SessionService, ActionService, LocalizationService, flyout);
+        LobbyService = new LobbyService(ConnectionService, SessionService, InventoryService, ActionService,
+            SynchronizationService, TrustService);
+        var clientId = SettingsService.Settings.ClientId;
         var generalSettings = new GeneralSettingsViewModel(new SelectLocaleViewModel(LocalizationService),
             ThemeService, SettingsService);
 
@@ -53,15 +60,17 @@ public class CompositionRoot
             new SessionSettingsEditViewModel(SessionService, LocalizationService), InventoryService,
             new ComparisonResultViewModel(InventoryService, SessionService, LocalizationService, SettingsService,
                 ActionService, flyout, SynchronizationService),
-            new SynchronizationMainViewModel(SynchronizationService, SessionService, LocalizationService, SettingsService, flyout));
+            new SynchronizationMainViewModel(SynchronizationService, SessionService, LocalizationService, SettingsService, flyout),
+            ProfileService);
         var updateDetails = new UpdateDetailsViewModel(ConnectionService, new UpdateService(SettingsService),
             LocalizationService);
 
         MainWindowViewModel = new MainWindowViewModel(flyout,
             new ConnectionStatusViewModel(ConnectionService, LocalizationService),
             new AnnouncementViewModel(ConnectionService, SettingsService, LocalizationService),
-            homeMain, new ProfilesViewModel(), generalSettings, accountDetails,
-            new TrustedNetworkViewModel(TrustService, LocalizationService), updateDetails, SessionService, sessionMain);
+            homeMain, new ProfilesViewModel(ProfileService, LobbyService, LocalizationService, flyout, clientId), generalSettings, accountDetails,
+            new TrustedNetworkViewModel(TrustService, LocalizationService), updateDetails, SessionService, sessionMain,
+            LobbyService, new LobbyMainViewModel(LobbyService, SessionService, ActionService, LocalizationService, clientId));
     }
 
     public ApplicationSettingsService SettingsService { get; }
@@ -81,6 +90,10 @@ public class CompositionRoot
     public ActionService ActionService { get; }
 
     public SynchronizationService SynchronizationService { get; }
+
+    public ProfileService ProfileService { get; }
+
+    public LobbyService LobbyService { get; }
 
     public MainWindowViewModel MainWindowViewModel { get; }
 }

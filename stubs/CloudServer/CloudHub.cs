@@ -162,8 +162,73 @@ public class CloudHub : Hub
         }
     }
 
+    /// <summary>
+    /// Enters the lobby of a profile, opened by its first member to come; gives the members already there
+    /// and their latest messages.
+    /// </summary>
+    public async Task<JoinSessionResult> JoinLobby(string lobbyId)
+    {
+        var lobby = _state.Lobbies.GetOrAdd(lobbyId, id => new Session { SessionId = id, Password = "" });
+        List<MemberState> states;
+        lock (lobby)
+        {
+            states = lobby.States.Select(s => new MemberState(s.Key.ClientId, s.Key.Type, s.Value)).ToList();
+        }
+
+        var member = await AddMember(lobby);
+        await Clients.OthersInGroup(lobbyId).SendAsync("LobbyMemberJoined", lobbyId, member);
+
+        return new JoinSessionResult("Ok", lobby.Members.Select(m => m.Member).ToList(), states);
+    }
+
+    /// <summary>
+    /// Leaves the lobby, which closes when its last member leaves.
+    /// </summary>
+    public async Task QuitLobby(string lobbyId)
+    {
+        if (!_state.Lobbies.TryGetValue(lobbyId, out var lobby))
+        {
+            return;
+        }
+
+        var clientId = _state.Clients[Context.ConnectionId].ClientId;
+        lock (lobby)
+        {
+            lobby.Members.RemoveAll(m => m.ConnectionId == Context.ConnectionId);
+            if (lobby.Members.Count == 0)
+            {
+                _state.Lobbies.TryRemove(lobbyId, out _);
+            }
+        }
+
+        await Groups.RemoveFromGroupAsync(Context.ConnectionId, lobbyId);
+        await Clients.Group(lobbyId).SendAsync("LobbyMemberLeft", lobbyId, clientId);
+    }
+
+    /// <summary>
+    /// Keeps the member's latest message of this type in the lobby and relays it to the others there.
+    /// </summary>
+    public async Task SendLobbyState(string lobbyId, string type, string json)
+    {
+        var clientId = _state.Clients[Context.ConnectionId].ClientId;
+        if (_state.Lobbies.TryGetValue(lobbyId, out var lobby))
+        {
+            lock (lobby)
+            {
+                lobby.States[(clientId, type)] = json;
+            }
+
+            await Clients.OthersInGroup(lobbyId).SendAsync("LobbyStateReceived", lobbyId, clientId, type, json);
+        }
+    }
+
     public override async Task OnDisconnectedAsync(Exception? exception)
     {
+        foreach (var lobby in _state.Lobbies.Values.Where(s => s.Members.Any(m => m.ConnectionId == Context.ConnectionId)))
+        {
+            await QuitLobby(lobby.SessionId);
+        }
+
         foreach (var session in _state.Sessions.Values.Where(s => s.Members.Any(m => m.ConnectionId == Context.ConnectionId)))
         {
             await QuitSession(session.SessionId);

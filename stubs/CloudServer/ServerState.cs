@@ -52,7 +52,8 @@ public class ConnectedClient
 }
 
 /// <summary>
-/// What the server keeps in memory: who is connected, and the bytes relayed per account and month.
+/// What the server keeps in memory: who is connected, sessions, lobbies, and the bytes relayed per account
+/// and month.
 /// </summary>
 public class ServerState
 {
@@ -63,6 +64,11 @@ public class ServerState
     public ConcurrentDictionary<(string Email, string Month), long> Usage { get; } = new();
 
     public ConcurrentDictionary<string, Session> Sessions { get; } = new();
+
+    /// <summary>
+    /// The lobbies by profile id; a lobby keeps its members and messages as a session does.
+    /// </summary>
+    public ConcurrentDictionary<string, Session> Lobbies { get; } = new();
 
     public List<Announcement> Announcements { get; } = Load<Announcement>("announcements.json");
 

@@ -1,10 +1,12 @@
 using System.Reactive;
 using System.Reactive.Linq;
+using ByteSync.Services.Lobbies;
 using ByteSync.Services.Sessions;
 using ByteSync.ViewModels.AccountDetails;
 using ByteSync.ViewModels.Announcements;
 using ByteSync.ViewModels.Headers;
 using ByteSync.ViewModels.Home;
+using ByteSync.ViewModels.Lobbies;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.Profiles;
 using ByteSync.ViewModels.Sessions;
@@ -21,11 +23,15 @@ public class MainWindowViewModel : ViewModelBase
         AnnouncementViewModel announcement, HomeMainViewModel homeMain, ProfilesViewModel profiles,
         GeneralSettingsViewModel generalSettings, AccountDetailsViewModel accountDetails,
         TrustedNetworkViewModel trustedNetwork, UpdateDetailsViewModel updateDetails, SessionService sessionService,
-        SessionMainViewModel sessionMain)
+        SessionMainViewModel sessionMain, LobbyService lobbyService, LobbyMainViewModel lobbyMain)
     {
         SessionMain = sessionMain;
-        _isInSession = sessionService.WhenAnyValue(s => s.Session).Select(session => session != null)
-            .ToProperty(this, vm => vm.IsInSession);
+        LobbyMain = lobbyMain;
+        var screens = sessionService.WhenAnyValue(s => s.Session)
+            .CombineLatest(lobbyService.WhenAnyValue(l => l.Profile), (session, profile) => (session, profile));
+        _isInSession = screens.Select(s => s.session != null && s.profile == null).ToProperty(this, vm => vm.IsInSession);
+        _isInLobby = screens.Select(s => s.profile != null).ToProperty(this, vm => vm.IsInLobby);
+        _isHomeVisible = screens.Select(s => s.session == null && s.profile == null).ToProperty(this, vm => vm.IsHomeVisible);
 
         Flyout = flyout;
         ConnectionStatus = connectionStatus;
@@ -44,12 +50,20 @@ public class MainWindowViewModel : ViewModelBase
     }
 
     private readonly ObservableAsPropertyHelper<bool> _isInSession;
+    private readonly ObservableAsPropertyHelper<bool> _isInLobby;
+    private readonly ObservableAsPropertyHelper<bool> _isHomeVisible;
 
     public FlyoutContainerViewModel Flyout { get; }
 
     public SessionMainViewModel SessionMain { get; }
 
     public bool IsInSession => _isInSession.Value;
+
+    public bool IsInLobby => _isInLobby.Value;
+
+    public bool IsHomeVisible => _isHomeVisible.Value;
+
+    public LobbyMainViewModel LobbyMain { get; }
 
     public ConnectionStatusViewModel ConnectionStatus { get; }
 

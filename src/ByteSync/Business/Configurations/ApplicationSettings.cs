@@ -1,4 +1,5 @@
 using System.Security.Cryptography;
+using ByteSync.Business.Profiles;
 
 namespace ByteSync.Business.Configurations;
 
@@ -40,6 +41,8 @@ public class ApplicationSettings
     public string? PrivateKey { get; set; }
 
     public List<TrustedPublicKey> TrustedPublicKeys { get; set; } = [];
+
+    public List<Profile> Profiles { get; set; } = [];
 
     public void CreateKeyPair()
     {

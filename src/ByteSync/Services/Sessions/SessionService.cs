@@ -81,13 +81,13 @@ public class SessionService : ReactiveObject
         .SelectMany(m => m.DataNodes.Select(n => (Member: m, Node: n)))
         .Select((x, i) => new LetteredDataNode(x.Member, x.Node, ((char)('A' + i)).ToString()));
 
-    public async Task CreateAsync()
+    public async Task CreateAsync(string? profileId = null)
     {
         var result = await _connectionService.HubConnection.InvokeAsync<CreateSessionResult>("CreateSession");
         Members.Clear();
         AddMember(result.Member);
         Options = new SessionOptions();
-        Session = new CloudSession(result.SessionId, result.Password, true);
+        Session = new CloudSession(result.SessionId, result.Password, true, profileId);
         await AddDataNodeAsync();
         await SendStateAsync(OptionsState, Options);
     }
@@ -95,7 +95,7 @@ public class SessionService : ReactiveObject
     /// <summary>
     /// Joins the session; gives the key of the text that says why it failed, or null.
     /// </summary>
-    public async Task<string?> JoinAsync(string sessionId, string password)
+    public async Task<string?> JoinAsync(string sessionId, string password, string? profileId = null)
     {
         if (string.IsNullOrWhiteSpace(sessionId))
         {
@@ -132,7 +132,7 @@ public class SessionService : ReactiveObject
             ApplyState(state);
         }
 
-        Session = new CloudSession(sessionId.Trim(), password.Trim(), false);
+        Session = new CloudSession(sessionId.Trim(), password.Trim(), false, profileId);
         await AddDataNodeAsync();
 
         return null;
@@ -147,6 +147,13 @@ public class SessionService : ReactiveObject
     public Task AddDataNodeAsync()
     {
         LocalMember.DataNodes = [.. LocalMember.DataNodes, new DataNode(Guid.NewGuid().ToString("N"), [])];
+
+        return SendDataNodesAsync();
+    }
+
+    public Task SetDataNodesAsync(List<DataNode> dataNodes)
+    {
+        LocalMember.DataNodes = dataNodes;
 
         return SendDataNodesAsync();
     }

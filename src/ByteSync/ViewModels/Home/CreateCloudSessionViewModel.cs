@@ -7,7 +7,7 @@ public class CreateCloudSessionViewModel : ViewModelBase
 {
     public CreateCloudSessionViewModel(SessionService sessionService)
     {
-        CreateCommand = ReactiveCommand.CreateFromTask(sessionService.CreateAsync);
+        CreateCommand = ReactiveCommand.CreateFromTask(() => sessionService.CreateAsync());
     }
 
     public ReactiveCommand<Unit, Unit> CreateCommand { get; }

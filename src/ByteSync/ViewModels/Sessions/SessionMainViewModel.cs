@@ -1,7 +1,9 @@
 using System.Reactive;
+using Avalonia.Controls;
 using ByteSync.Business;
 using ByteSync.Services.Inventories;
 using ByteSync.Services.Localizations;
+using ByteSync.Services.Profiles;
 using ByteSync.Services.Sessions;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.Sessions.Comparisons.Results;
@@ -22,7 +24,7 @@ public class SessionMainViewModel : ViewModelBase
 
     public SessionMainViewModel(SessionService sessionService, LocalizationService localizationService,
         FlyoutContainerViewModel flyout, SessionSettingsEditViewModel sessionSettingsEdit, InventoryService inventoryService,
-        ComparisonResultViewModel comparisonResult, SynchronizationMainViewModel synchronizationMain)
+        ComparisonResultViewModel comparisonResult, SynchronizationMainViewModel synchronizationMain, ProfileService profileService)
     {
         SynchronizationMain = synchronizationMain;
         ComparisonResult = comparisonResult;
@@ -53,6 +55,18 @@ public class SessionMainViewModel : ViewModelBase
             this.RaisePropertyChanged(nameof(SessionId));
             this.RaisePropertyChanged(nameof(SessionPassword));
             this.RaisePropertyChanged(nameof(CanStartInventory));
+            this.RaisePropertyChanged(nameof(CanCreateProfile));
+        });
+
+        CreateProfileCommand = ReactiveCommand.CreateFromTask(async () =>
+        {
+            var name = new TextBox { Watermark = localizationService["ProfilesView_Name"] };
+            var answer = await flyout.ShowMessageBoxAsync(new MessageBoxViewModel("Shell_CreateCloudSessionProfile", null,
+                MessageBoxResult.OK, MessageBoxResult.Cancel) { MessageContent = name });
+            if (answer == MessageBoxResult.OK && !string.IsNullOrWhiteSpace(name.Text))
+            {
+                await profileService.CreateAsync(name.Text.Trim());
+            }
         });
 
         QuitSessionCommand = ReactiveCommand.CreateFromTask(async () =>
@@ -76,6 +90,10 @@ public class SessionMainViewModel : ViewModelBase
     public SessionSettingsEditViewModel SessionSettingsEdit { get; }
 
     public ReactiveCommand<Unit, Unit> QuitSessionCommand { get; }
+
+    public bool CanCreateProfile => _sessionService.Session?.IsCreator == true;
+
+    public ReactiveCommand<Unit, Unit> CreateProfileCommand { get; }
 
     public bool CanStartInventory => _sessionService.Session?.IsCreator == true && !_inventoryService.IsStarted;
 

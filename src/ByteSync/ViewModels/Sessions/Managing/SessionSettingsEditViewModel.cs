@@ -11,6 +11,7 @@ namespace ByteSync.ViewModels.Sessions.Managing;
 public class SessionSettingsEditViewModel : ViewModelBase
 {
     private readonly SessionService _sessionService;
+    private readonly SessionOptions? _options;
 
     /// <summary>
     /// For the designer only.
@@ -20,9 +21,14 @@ public class SessionSettingsEditViewModel : ViewModelBase
         _sessionService = null!;
     }
 
-    public SessionSettingsEditViewModel(SessionService sessionService, LocalizationService localizationService)
+    /// <summary>
+    /// Options, when given, are shown read only in place of the session's.
+    /// </summary>
+    public SessionSettingsEditViewModel(SessionService sessionService, LocalizationService localizationService,
+        SessionOptions? options = null)
     {
         _sessionService = sessionService;
+        _options = options;
         AvailableDataTypes = LocalizedChoice<DataTypes>.All(localizationService);
         AvailableMatchingModes = LocalizedChoice<MatchingModes>.All(localizationService);
         AvailableAnalysisModes = LocalizedChoice<AnalysisModes>.All(localizationService);
@@ -43,7 +49,7 @@ public class SessionSettingsEditViewModel : ViewModelBase
 
     public List<LocalizedChoice<AnalysisModes>> AvailableAnalysisModes { get; } = [];
 
-    public bool CanEditSettings => _sessionService.Session?.IsCreator == true
+    public bool CanEditSettings => _options == null && _sessionService.Session?.IsCreator == true
                                    && _sessionService.LocalMember.Status == SessionMemberStatuses.WaitingForStart;
 
     public LocalizedChoice<DataTypes>? DataType
@@ -82,7 +88,7 @@ public class SessionSettingsEditViewModel : ViewModelBase
         set => Update(value, o => o with { Extensions = value });
     }
 
-    private SessionOptions Options => _sessionService?.Options ?? new SessionOptions();
+    private SessionOptions Options => _options ?? _sessionService?.Options ?? new SessionOptions();
 
     private void Update(object? value, Func<SessionOptions, SessionOptions> change)
     {

@@ -143,7 +143,7 @@ public class ComparisonResultViewModel : ViewModelBase
 
     public bool CanManageActions => _sessionService.Session?.IsCreator == true;
 
-    public bool IsCloudProfileSession => false;
+    public bool IsCloudProfileSession => _sessionService.Session?.ProfileId != null;
 
     public ReactiveCommand<Unit, Unit> OpenSyntaxDocumentationCommand { get; }
 
