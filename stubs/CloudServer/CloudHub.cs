@@ -95,12 +95,7 @@ public class CloudHub : Hub
             return new JoinSessionResult(status, [], []);
         }
 
-        List<MemberState> states;
-        lock (session!)
-        {
-            states = session.States.Select(s => new MemberState(s.Key.ClientId, s.Key.Type, s.Value)).ToList();
-        }
-
+        var states = session!.LatestStates();
         var member = await AddMember(session);
         await Clients.OthersInGroup(sessionId).SendAsync("MemberJoined", member);
 
@@ -153,11 +148,7 @@ public class CloudHub : Hub
         var clientId = _state.Clients[Context.ConnectionId].ClientId;
         if (_state.Sessions.TryGetValue(sessionId, out var session))
         {
-            lock (session)
-            {
-                session.States[(clientId, type)] = json;
-            }
-
+            session.Keep(clientId, type, json);
             await Clients.OthersInGroup(sessionId).SendAsync("StateReceived", clientId, type, json);
         }
     }
@@ -169,12 +160,7 @@ public class CloudHub : Hub
     public async Task<JoinSessionResult> JoinLobby(string lobbyId)
     {
         var lobby = _state.Lobbies.GetOrAdd(lobbyId, id => new Session { SessionId = id, Password = "" });
-        List<MemberState> states;
-        lock (lobby)
-        {
-            states = lobby.States.Select(s => new MemberState(s.Key.ClientId, s.Key.Type, s.Value)).ToList();
-        }
-
+        var states = lobby.LatestStates();
         var member = await AddMember(lobby);
         await Clients.OthersInGroup(lobbyId).SendAsync("LobbyMemberJoined", lobbyId, member);
 
@@ -213,11 +199,7 @@ public class CloudHub : Hub
         var clientId = _state.Clients[Context.ConnectionId].ClientId;
         if (_state.Lobbies.TryGetValue(lobbyId, out var lobby))
         {
-            lock (lobby)
-            {
-                lobby.States[(clientId, type)] = json;
-            }
-
+            lobby.Keep(clientId, type, json);
             await Clients.OthersInGroup(lobbyId).SendAsync("LobbyStateReceived", lobbyId, clientId, type, json);
         }
     }

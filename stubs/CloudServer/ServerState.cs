@@ -36,6 +36,22 @@ public class Session
     public List<(string ConnectionId, SessionMember Member)> Members { get; } = [];
 
     public Dictionary<(string ClientId, string Type), string> States { get; } = new();
+
+    public void Keep(string clientId, string type, string json)
+    {
+        lock (this)
+        {
+            States[(clientId, type)] = json;
+        }
+    }
+
+    public List<MemberState> LatestStates()
+    {
+        lock (this)
+        {
+            return States.Select(s => new MemberState(s.Key.ClientId, s.Key.Type, s.Value)).ToList();
+        }
+    }
 }
 
 public class ConnectedClient

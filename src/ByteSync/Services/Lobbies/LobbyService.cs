@@ -125,8 +125,7 @@ public class LobbyService : ReactiveObject
 
         if (mode != null)
         {
-            await _connectionService.HubConnection.InvokeAsync("SendLobbyState", profile.ProfileId, ModeState,
-                JsonSerializer.Serialize(mode));
+            await SendAsync(ModeState, mode);
         }
 
         _changed.OnNext(Unit.Default);
@@ -172,9 +171,8 @@ public class LobbyService : ReactiveObject
         await _sessionService.CreateAsync(profile.ProfileId);
         foreach (var member in profile.Members.Skip(1))
         {
-            await _connectionService.HubConnection.InvokeAsync("SendLobbyState", profile.ProfileId, SessionState,
-                JsonSerializer.Serialize(new LobbySession(_sessionService.Session!.SessionId, _sessionService.Session.Password,
-                    member.ClientId)));
+            await SendAsync(SessionState, new LobbySession(_sessionService.Session!.SessionId, _sessionService.Session.Password,
+                member.ClientId));
             await WhenAsync(() => _sessionService.Members.Any(m => m.ClientId == member.ClientId));
         }
 
@@ -200,6 +198,9 @@ public class LobbyService : ReactiveObject
             await _sessionService.SetDataNodesAsync(profile.Members.Single(m => m.ClientId == session.ClientId).DataNodes);
         }
     }
+
+    private Task SendAsync<T>(string type, T value) => _connectionService.HubConnection.InvokeAsync("SendLobbyState",
+        Profile!.ProfileId, type, JsonSerializer.Serialize(value));
 
     private async Task WhenAsync(Func<bool> condition) => await _sessionService.Changed.Merge(_inventoryService.Changed)
         .StartWith(Unit.Default).Where(_ => condition()).FirstAsync();

@@ -141,7 +141,7 @@ public class SynchronizationService
         return actions;
     }
 
-    public SessionMember Owner(string part) => _sessionService.DataNodes.Single(n => n.Letter == part[..1]).Member;
+    public SessionMember Owner(string part) => Node(part).Member;
 
     public async Task StartAsync(List<SynchronizationAction> actions)
     {
@@ -168,9 +168,11 @@ public class SynchronizationService
         return (ids.Count > 0 && !isFailed && ids.All(id => Progresses.Values.Any(p => p.DoneActionIds.Contains(id))), isFailed);
     }
 
+    private LetteredDataNode Node(string part) => _sessionService.DataNodes.Single(n => n.Letter == part[..1]);
+
     private string PartPath(string part, string relativePath)
     {
-        var source = _sessionService.DataNodes.Single(n => n.Letter == part[..1]).Node.DataSources[int.Parse(part[1..]) - 1];
+        var source = Node(part).Node.DataSources[int.Parse(part[1..]) - 1];
         var root = source.Type == FileSystemTypes.File ? Path.GetDirectoryName(source.Path)! : source.Path;
 
         return Path.Combine(root, relativePath.TrimStart('/'));

@@ -41,9 +41,9 @@ public class LobbyMainViewModel : ViewModelBase
             Members = profile.Members.Select(member => new LobbyMemberViewModel(letters[member.DataNodes[0].Id],
                 member.MachineName, lobbyService.Members.FirstOrDefault(m => m.ClientId == member.ClientId)?.IpAddress,
                 IsDetailsLobbyOnly ? null : profile.ProfileId, member.ClientId == clientId,
-                new LobbyMember(member.ClientId, lobbyService.StatusOf(member)),
+                new LobbyMember(lobbyService.StatusOf(member)),
                 member.DataNodes.SelectMany(node => node.DataSources.Select((source, i) => new LobbyDataSourceViewModel(
-                    new ProfileDataSource($"{letters[node.Id]}{i + 1}", source.Type, source.Path),
+                    new ProfileDataSource($"{letters[node.Id]}{i + 1}", source.Path),
                     localizationService[source.Type == FileSystemTypes.File ? "General_File" : "General_Directory"]))).ToList()))
                 .ToList();
             this.RaisePropertyChanged(string.Empty);

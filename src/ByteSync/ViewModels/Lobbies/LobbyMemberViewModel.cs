@@ -1,9 +1,8 @@
 using ByteSync.Business.Profiles;
-using ByteSync.Common.Business.Misc;
 
 namespace ByteSync.ViewModels.Lobbies;
 
-public record ProfileDataSource(string Code, FileSystemTypes Type, string Path);
+public record ProfileDataSource(string Code, string Path);
 
 /// <summary>
 /// A data source of a profile's member, as the lobby lists it.
@@ -13,7 +12,7 @@ public record LobbyDataSourceViewModel(ProfileDataSource DataSource, string Elem
     public string Path => DataSource.Path;
 }
 
-public record LobbyMember(string ClientId, LobbyMemberStatuses Status);
+public record LobbyMember(LobbyMemberStatuses Status);
 
 /// <summary>
 /// A member of the profile in the lobby, or in its details when LobbyId is null.
