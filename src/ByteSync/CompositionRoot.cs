@@ -45,7 +45,8 @@ public class CompositionRoot
         InventoryService = new InventoryService(SessionService);
         ActionService = new ActionService(SessionService, LocalizationService);
         SynchronizationService = new SynchronizationService(SessionService, InventoryService, ActionService, ConnectionService);
-        ProfileService = new ProfileService(SettingsService, SessionService, ActionService, LocalizationService, flyout);
+        ProfileService = new ProfileService(SettingsService, SessionService, ActionService, ConnectionService,
+            LocalizationService, flyout);
         LobbyService = new LobbyService(ConnectionService, SessionService, InventoryService, ActionService,
             SynchronizationService, TrustService);
         var clientId = SettingsService.Settings.ClientId;

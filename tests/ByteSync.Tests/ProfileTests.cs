@@ -13,7 +13,8 @@ namespace ByteSync.Tests;
 public class ProfileTests
 {
     /// <summary>
-    /// A two-client session with a data source on each side and one rule, saved as a profile and quit.
+    /// A two-client session with a data source on each side and one rule, saved as a profile (which the member doesn't
+    /// receive again when it joins again) and quit.
     /// </summary>
     private static async Task<(CompositionRoot Manager, CompositionRoot Member, string A, string B)> SavedProfile()
     {
@@ -34,6 +35,10 @@ public class ProfileTests
         ((TextBox)question.MessageContent!).Text = "Nightly";
         question.OKButtonCommand.Execute().Subscribe();
         await SessionTests.Answer(joiner.MainWindowViewModel, MessageBoxResult.OK);
+        var session = creator.SessionService.Session!;
+        await joiner.SessionService.QuitAsync();
+        Assert.Null(await joiner.SessionService.JoinAsync(session.SessionId, session.Password));
+        Assert.IsNotType<MessageBoxViewModel>(joiner.MainWindowViewModel.Flyout.Content);
 
         window.SessionMain.QuitSessionCommand.Execute().Subscribe();
         await SessionTests.Answer(window, MessageBoxResult.Yes);

@@ -30,10 +30,13 @@ public class TrustTests
         Assert.Equal(new TrustDataParameters(1, 2), strangerSide.TrustDataParameters);
         Assert.True(strangerSide.ShowError && creatorSide.ShowError);
         Assert.Equal(strangerSide.SafetyKeyParts, creatorSide.SafetyKeyParts);
+        Assert.Empty(stranger.SettingsService.Settings.TrustedPublicKeys);
+        Assert.DoesNotContain(creator.SettingsService.Settings.TrustedPublicKeys,
+            k => k.ClientId == stranger.SettingsService.Settings.ClientId);
     }
 
     [AvaloniaFact]
-    public async Task Trusted_network_lists_validated_clients_deletes_them_and_renews_the_key_after_asking()
+    public async Task Trusted_network_lists_validated_clients_and_deletes_them_or_renews_the_key_after_asking()
     {
         await TestServer.Shared();
         var (creator, joiner) = await SessionTests.TwoClientsInSession();
@@ -43,7 +46,13 @@ public class TrustTests
         Assert.Equal(TrustService.Display(joiner.SettingsService.Settings.PublicKey!), trusted.PublicKey);
 
         network.DeleteTrustedPublicKeyCommand.Execute(trusted).Subscribe();
-        Assert.Empty(network.TrustedPublicKeys.TrustedPublicKeys);
+        Assert.Equal("TrustedPublicKeyView_DeleteTrustedPublicKey_Title", network.ConfirmationQuestion!.TitleKey);
+        network.ConfirmationQuestion.AnyButtonCommand.Execute(MessageBoxResult.No).Subscribe();
+        await TestServer.WaitUntil(() => network.ConfirmationQuestion == null);
+        Assert.Single(network.TrustedPublicKeys.TrustedPublicKeys);
+        network.DeleteTrustedPublicKeyCommand.Execute(trusted).Subscribe();
+        network.ConfirmationQuestion!.AnyButtonCommand.Execute(MessageBoxResult.Yes).Subscribe();
+        await TestServer.WaitUntil(() => network.TrustedPublicKeys.TrustedPublicKeys.Count == 0);
 
         var oldKey = network.MyPublicKey;
         network.RenewPublicKeyCommand.Execute().Subscribe();

@@ -1,14 +1,16 @@
 using System.Reactive;
-using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Text.Json;
+using Avalonia.Threading;
 using ByteSync.Business;
 using ByteSync.Business.Profiles;
 using ByteSync.Services.Actions;
+using ByteSync.Services.Communications;
 using ByteSync.Services.Configurations;
 using ByteSync.Services.Localizations;
 using ByteSync.Services.Sessions;
 using ByteSync.ViewModels.Misc;
+using Microsoft.AspNetCore.SignalR.Client;
 
 namespace ByteSync.Services.Profiles;
 
@@ -17,27 +19,32 @@ namespace ByteSync.Services.Profiles;
 /// </summary>
 public class ProfileService
 {
-    private const string ProfileState = "Profile";
+    private const string ProfileMessage = "Profile";
 
     private readonly ApplicationSettingsService _settingsService;
     private readonly SessionService _sessionService;
     private readonly ActionService _actionService;
+    private readonly ConnectionService _connectionService;
     private readonly Subject<Unit> _changed = new();
 
     public ProfileService(ApplicationSettingsService settingsService, SessionService sessionService, ActionService actionService,
-        LocalizationService localizationService, FlyoutContainerViewModel flyout)
+        ConnectionService connectionService, LocalizationService localizationService, FlyoutContainerViewModel flyout)
     {
         _settingsService = settingsService;
         _sessionService = sessionService;
         _actionService = actionService;
-        sessionService.StateReceived.Where(m => m.Type == ProfileState).Subscribe(message =>
+        _connectionService = connectionService;
+        connectionService.HubConnection.On<string, string, string>("ClientMessage", (senderId, type, json) =>
         {
-            var profile = JsonSerializer.Deserialize<Profile>(message.Json)!;
-            if (profile.Members.Any(m => m.ClientId == settingsService.Settings.ClientId))
+            var profile = type == ProfileMessage ? JsonSerializer.Deserialize<Profile>(json)! : null;
+            if (profile?.Members.Any(m => m.ClientId == settingsService.Settings.ClientId) == true)
             {
-                Save(profile);
-                _ = flyout.ShowMessageBoxAsync(new MessageBoxViewModel("SessionProfileManager_OnReceivedCloudSessionProfile_Title",
-                    localizationService["SessionProfileManager_OnReceivedCloudSessionProfile_Message"], MessageBoxResult.OK));
+                Dispatcher.UIThread.Post(() =>
+                {
+                    Save(profile);
+                    _ = flyout.ShowMessageBoxAsync(new MessageBoxViewModel("SessionProfileManager_OnReceivedCloudSessionProfile_Title",
+                        localizationService["SessionProfileManager_OnReceivedCloudSessionProfile_Message"], MessageBoxResult.OK));
+                });
             }
         });
     }
@@ -47,7 +54,7 @@ public class ProfileService
     public IObservable<Unit> Changed => _changed;
 
     /// <summary>
-    /// Saves the session under the name, here and on every other member.
+    /// Saves the session under the name, here and on every other member of it now: a later joiner doesn't get it.
     /// </summary>
     public Task CreateAsync(string name)
     {
@@ -56,7 +63,8 @@ public class ProfileService
             _sessionService.Options, _actionService.Actions.Rules);
         Save(profile);
 
-        return _sessionService.SendStateAsync(ProfileState, profile);
+        return Task.WhenAll(_sessionService.Members.Where(m => !m.IsLocal).Select(m => _connectionService.HubConnection
+            .InvokeAsync("SendToClient", m.ClientId, ProfileMessage, JsonSerializer.Serialize(profile))));
     }
 
     public void Delete(Profile profile)

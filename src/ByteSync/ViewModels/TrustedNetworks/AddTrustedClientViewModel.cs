@@ -14,6 +14,7 @@ public record TrustDataParameters(int CurrentClientIndex, int ClientsCount);
 public class AddTrustedClientViewModel : ViewModelBase
 {
     private readonly TaskCompletionSource<bool> _result = new();
+    private readonly Action _trustOther;
     private bool? _myDecision;
     private bool? _otherDecision;
 
@@ -28,6 +29,7 @@ public class AddTrustedClientViewModel : ViewModelBase
         OtherClientId = otherClientId;
         OtherClientKey = TrustService.Display(otherPublicKey);
         SafetyKeyParts = TrustService.SafetyKeyParts(settings.PublicKey!, otherPublicKey);
+        _trustOther = () => trustService.Trust(otherClientId, otherPublicKey);
 
         CopyToClipboardCommand = ReactiveCommand.CreateFromTask(async () =>
         {
@@ -46,7 +48,6 @@ public class AddTrustedClientViewModel : ViewModelBase
         });
         ValidateClientCommand = ReactiveCommand.CreateFromTask(async () =>
         {
-            trustService.Trust(otherClientId, otherPublicKey);
             _myDecision = true;
             Conclude();
             await trustService.SendAsync(otherClientId, "TrustDecision", true);
@@ -117,9 +118,9 @@ public class AddTrustedClientViewModel : ViewModelBase
 
     private void Conclude()
     {
-        if (ShowSuccess || ShowError)
+        if ((ShowSuccess || ShowError) && _result.TrySetResult(ShowSuccess) && ShowSuccess)
         {
-            _result.TrySetResult(ShowSuccess);
+            _trustOther();
         }
 
         RaiseStateChanged();

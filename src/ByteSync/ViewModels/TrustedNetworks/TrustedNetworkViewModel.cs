@@ -18,15 +18,16 @@ public class TrustedNetworkViewModel : ViewModelBase
         TrustedPublicKeys = new TrustedPublicKeysViewModel(trustService);
         trustService.TrustChanged.Subscribe(_ => this.RaisePropertyChanged(nameof(MyPublicKey)));
 
-        DeleteTrustedPublicKeyCommand = ReactiveCommand.Create<TrustedPublicKeyItem>(item =>
-            trustService.Forget(item.Key.ClientId));
+        DeleteTrustedPublicKeyCommand = ReactiveCommand.CreateFromTask<TrustedPublicKeyItem>(async item =>
+        {
+            if (await AskAsync("TrustedPublicKeyView_DeleteTrustedPublicKey", localizationService))
+            {
+                trustService.Forget(item.Key.ClientId);
+            }
+        });
         RenewPublicKeyCommand = ReactiveCommand.CreateFromTask(async () =>
         {
-            ConfirmationQuestion = new MessageBoxViewModel("TrustedPublicKeyView_RenewPublicKey_Title",
-                localizationService["TrustedPublicKeyView_RenewPublicKey_Message"], MessageBoxResult.Yes, MessageBoxResult.No);
-            var answer = await ConfirmationQuestion.WaitForResponse();
-            ConfirmationQuestion = null;
-            if (answer == MessageBoxResult.Yes)
+            if (await AskAsync("TrustedPublicKeyView_RenewPublicKey", localizationService))
             {
                 await trustService.RenewKeyPairAsync();
             }
@@ -48,6 +49,19 @@ public class TrustedNetworkViewModel : ViewModelBase
     public ReactiveCommand<TrustedPublicKeyItem, Unit> DeleteTrustedPublicKeyCommand { get; }
 
     public ReactiveCommand<Unit, Unit> RenewPublicKeyCommand { get; }
+
+    /// <summary>
+    /// Asks the question of the key prefix (its _Title and _Message) and tells whether the answer was Yes.
+    /// </summary>
+    private async Task<bool> AskAsync(string keyPrefix, LocalizationService localizationService)
+    {
+        ConfirmationQuestion = new MessageBoxViewModel(keyPrefix + "_Title", localizationService[keyPrefix + "_Message"],
+            MessageBoxResult.Yes, MessageBoxResult.No);
+        var answer = await ConfirmationQuestion.WaitForResponse();
+        ConfirmationQuestion = null;
+
+        return answer == MessageBoxResult.Yes;
+    }
 }
 
 public record TrustedPublicKeyItem(TrustedPublicKey Key)
