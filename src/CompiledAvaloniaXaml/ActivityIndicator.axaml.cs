@@ -138,14 +138,14 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>
-        /// The lit colour follows the Foreground of an ancestor found by the binding, which the
+        /// The lit colour follows the Foreground of the ActivityIndicator, which the
         /// style above sets to the accent colour.
         /// </summary>
         private static Binding ForegroundBinding()
         {
             return new Binding("Foreground")
             {
-                RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor)
+                RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor) { AncestorType = typeof(ActivityIndicator) }
             };
         }
     }

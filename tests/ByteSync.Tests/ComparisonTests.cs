@@ -75,8 +75,8 @@ public class ComparisonTests
         Assert.Equal(["AB", "C"], file.ContentRepartitionViewModel.FingerPrintGroups.Select(g => g.Letter));
         Assert.Equal(["AC", "B"], file.ContentRepartitionViewModel.LastWriteTimeGroups.Select(g => g.Letter));
 
-        var directory = new ComparisonItemViewModel(items[0], ["A", "B", "C"], new HashSet<string>(), localization);
-        Assert.Empty(directory.ContentIdentitiesB);
-        Assert.Equal(["A", "BC"], directory.ContentRepartitionViewModel.PresenceGroups.Select(g => g.Letter));
+        var directory = new ComparisonItemViewModel(items[1], ["A", "B", "C"], new HashSet<string>(), localization);
+        Assert.Empty(directory.ContentIdentitiesA);
+        Assert.Equal(["B"], directory.ContentRepartitionViewModel.PresenceGroups.Select(g => g.Letter));
     }
 }

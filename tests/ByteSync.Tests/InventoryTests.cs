@@ -77,6 +77,10 @@ public class InventoryTests
         await TestServer.WaitUntil(() => creator.InventoryService.Progresses.Values.All(p => p.Status == SessionMemberStatuses.InventoryCancelled)
                                          && creator.InventoryService.Progresses.Count == 2);
         Assert.Equal("CANCELLED", session.InventoryGlobalStatus.GlobalMainStatusText);
+        // A progress shared just before the abort doesn't put the running status back once its send completes.
+        await Task.Delay(1000);
+        Assert.All(new[] { creator, joiner }.SelectMany(root => root.SessionService.Members),
+            member => Assert.Equal(SessionMemberStatuses.InventoryCancelled, member.Status));
         File.Delete(Path.Combine(big, "big.bin"));
     }
 

@@ -1,8 +1,11 @@
 using System.Collections.ObjectModel;
 using System.Globalization;
 using Avalonia.Controls;
+using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
+using Avalonia.Media;
+using Avalonia.Threading;
 using Avalonia.VisualTree;
 using ByteSync.Business;
 using ByteSync.Services.Converters;
@@ -101,7 +104,7 @@ public class SharedPartsTests
     }
 
     [AvaloniaFact]
-    public void Activity_indicator_is_active_only_while_visible()
+    public void Activity_indicator_lights_its_segments_in_its_foreground_only_while_visible()
     {
         var indicator = new ActivityIndicator();
         var window = new Window { Content = indicator };
@@ -109,6 +112,14 @@ public class SharedPartsTests
         Assert.True(indicator.Classes.Contains(":active"));
         Assert.Equal(4, indicator.GetVisualDescendants().OfType<Border>().Count(b => b.Classes.Contains("Shape1") ||
             b.Classes.Contains("Shape2") || b.Classes.Contains("Shape3") || b.Classes.Contains("Shape4")));
+        for (var i = 0; i < 5; i++)
+        {
+            AvaloniaHeadlessPlatform.ForceRenderTimerTick();
+            Dispatcher.UIThread.RunJobs();
+        }
+
+        var lit = indicator.GetVisualDescendants().OfType<Border>().Single(b => b.Classes.Contains("Shape1"));
+        Assert.Equal(((ISolidColorBrush)indicator.Foreground!).Color, ((ISolidColorBrush)lit.Background!).Color);
 
         indicator.IsVisible = false;
         Assert.True(indicator.Classes.Contains(":inactive"));

@@ -171,9 +171,9 @@ public class InventoryService
         Progresses[_sessionService.LocalMember.ClientId] = progress;
         _changed.OnNext(Unit.Default);
         await _sessionService.SendStateAsync(ProgressState, progress);
-        if (_sessionService.LocalMember.Status != progress.Status)
+        if (_sessionService.LocalMember.Status != _status)
         {
-            await _sessionService.SetStatusAsync(progress.Status);
+            await _sessionService.SetStatusAsync(_status);
         }
     }
 }

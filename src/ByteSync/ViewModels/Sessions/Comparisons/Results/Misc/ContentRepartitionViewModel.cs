@@ -22,7 +22,7 @@ public class ContentRepartitionViewModel
             items[l].Select(i => $"{i.Size}/{i.Hash ?? i.Error}").Distinct().Order())));
         LastWriteTimeGroups = Groups(letters.Where(items.ContainsKey), l => new Print(string.Join("|",
             items[l].Select(i => i.LastWriteTimeUtc.Ticks).Distinct().Order())));
-        PresenceGroups = Groups(letters, l => new Print(items.ContainsKey(l).ToString()));
+        PresenceGroups = Groups(letters.Where(items.ContainsKey), l => new Print(items.ContainsKey(l).ToString()));
     }
 
     public List<StatusItemViewModel> FingerPrintGroups { get; }
