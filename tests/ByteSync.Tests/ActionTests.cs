@@ -53,7 +53,9 @@ public class ActionTests
     public async Task A_targeted_action_reports_the_items_that_refuse_it_and_saves_for_the_valid_ones()
     {
         await TestServer.Shared();
-        var (creator, _) = await Compared();
+        var treeA = InventoryTests.MakeTree(("diff.txt", "1"), ("onlyA.txt", "a"));
+        File.CreateSymbolicLink(Path.Combine(treeA, "unreadable.txt"), Path.Combine(treeA, "missing"));
+        var (creator, _) = await ComparisonTests.ComparedSession(treeA, InventoryTests.MakeTree(("diff.txt", "22")));
         var result = creator.MainWindowViewModel.SessionMain.ComparisonResult;
         foreach (var item in result.ComparisonItems.Where(i => i.PathIdentity.LinkingKeyValue is "/diff.txt" or "/onlyA.txt"))
         {
@@ -75,6 +77,16 @@ public class ActionTests
         Assert.Equal("T", diff.SynchronizationActions.Single().Letter);
         await diff.SynchronizationActions.Single().RemoveCommand.Execute();
         Assert.Empty(creator.ActionService.Actions.TargetedActions);
+
+        result.SelectedItems.Clear();
+        result.SelectedItems.Add(result.ComparisonItems.Single(i => i.PathIdentity.LinkingKeyValue == "/unreadable.txt"));
+        result.AddManualActionCommand.Execute().Subscribe();
+        targeted = (TargetedActionGlobalViewModel)creator.MainWindowViewModel.Flyout.Content!;
+        action = targeted.Actions[0];
+        action.SelectedAction = action.Actions.Single(a => a.Value == ActionOperatorTypes.Copy);
+        (action.SelectedSource, action.SelectedDestination) = (action.Sources[0], action.Destinations[1]);
+        await targeted.SaveCommand.Execute();
+        Assert.Matches("^The source has an analysis error: .*unreadable.txt", targeted.FailureSummaries.Single().LocalizedMessage);
     }
 
     [Fact]

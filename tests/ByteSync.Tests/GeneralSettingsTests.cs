@@ -5,6 +5,8 @@ using Avalonia.Media;
 using Avalonia.Styling;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
+using ByteSync.Business.Profiles;
+using ByteSync.Business.Sessions;
 using ByteSync.Services.Localizations;
 using ByteSync.Views;
 
@@ -12,9 +14,9 @@ namespace ByteSync.Tests;
 
 public class GeneralSettingsTests
 {
-    private static (CompositionRoot Root, MainWindow Window) OpenSettings()
+    private static (CompositionRoot Root, MainWindow Window) OpenSettings(string? dataFolder = null)
     {
-        var root = TestAppBuilder.CreateRoot();
+        var root = TestAppBuilder.CreateRoot(dataFolder);
         var window = new MainWindow { DataContext = root.MainWindowViewModel };
         window.Show();
         root.MainWindowViewModel.OpenGeneralSettingsCommand.Execute().Subscribe();
@@ -33,14 +35,19 @@ public class GeneralSettingsTests
     [AvaloniaFact]
     public void Locale_switches_every_text_on_screen_at_once()
     {
-        var (root, window) = OpenSettings();
+        var folder = Directory.CreateTempSubdirectory("bytesync-tests").FullName;
+        TestAppBuilder.CreateRoot(folder).SettingsService.Update(settings => settings.Profiles.Add(new Profile("p", "Nightly",
+            ProfileTypes.CloudSession, DateTime.Now, [new ProfileMember("c", "pc", [])], new SessionOptions(), [])));
+        var (root, window) = OpenSettings(folder);
         Assert.Contains("Language", Texts(window));
         Assert.Contains("Settings", Texts(window));
+        Assert.Contains("Cloud session", Texts(window));
 
         root.MainWindowViewModel.GeneralSettings.Locale.SelectedCulture = LocalizationService.AvailableCultures[0];
 
         Assert.Contains("Langue", Texts(window));
         Assert.Contains("Paramètres", Texts(window));
+        Assert.Contains("Session cloud", Texts(window));
         Assert.DoesNotContain("Language", Texts(window));
     }
 

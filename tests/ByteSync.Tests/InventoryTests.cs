@@ -31,6 +31,16 @@ public class InventoryTests
 
         await session.StartInventoryCommand.Execute();
         Assert.StartsWith("The session could not start. At least one", session.StartInventoryError);
+        for (var i = 0; i < 4; i++)
+        {
+            await creator.SessionService.AddDataNodeAsync();
+        }
+
+        await TestServer.WaitUntil(() => joiner.SessionService.DataNodes.Count() == 6);
+        await session.StartInventoryCommand.Execute();
+        Assert.EndsWith("more than 5 data nodes.", session.StartInventoryError);
+        await creator.SessionService.SetDataNodesAsync(creator.SessionService.LocalMember.DataNodes.Take(1).ToList());
+        await TestServer.WaitUntil(() => joiner.SessionService.DataNodes.Count() == 2);
 
         await session.DataNodes[0].SourcesViewModel.AddDataSourceAsync(MakeTree(("a.txt", "1"), ("d/b.txt", "22")), FileSystemTypes.Directory);
         await joiner.MainWindowViewModel.SessionMain.DataNodes[1].SourcesViewModel

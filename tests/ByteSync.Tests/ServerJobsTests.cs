@@ -65,6 +65,9 @@ public class ServerJobsTests
 
         await TestServer.WaitUntil(() => updates.HasUpdates);
         Assert.Equal("1.1.0", updates.SoftwareVersions.Single().Version);
+        Assert.EndsWith("This update is recommended", updates.SoftwareVersions.Single().Level);
+        root.LocalizationService.CurrentCulture = LocalizationService.AvailableCultures[0];
+        Assert.EndsWith("Cette mise à jour est recommandée", updates.SoftwareVersions.Single().Level);
 
         var percents = new List<int>();
         var folder = await new UpdateService(root.SettingsService).DownloadAsync(server.Url, "1.1.0",

@@ -19,6 +19,8 @@ public class InventoryService
     private const string ProgressState = "InventoryProgress";
     private const string InventoryState = "Inventory";
 
+    public const int MaxDataNodes = 5;
+
     private readonly SessionService _sessionService;
     private readonly Subject<Unit> _changed = new();
     private CancellationTokenSource? _cancellation;
@@ -93,7 +95,7 @@ public class InventoryService
             return "InventoryProcess_LessThan2DataNodes";
         }
 
-        if (nodes.Count > 5)
+        if (nodes.Count > MaxDataNodes)
         {
             return "InventoryProcess_MoreThan5DataNodes";
         }

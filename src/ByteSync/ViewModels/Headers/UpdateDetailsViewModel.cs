@@ -74,7 +74,9 @@ public class UpdateDetailsViewModel : ViewModelBase
         });
     }
 
-    public List<SoftwareVersion> SoftwareVersions => _newerVersions;
+    public List<SoftwareVersion> SoftwareVersions => _newerVersions
+        .Select(v => v with { Level = _localizationService[$"SoftwareVersionViewModel_{v.Level}"] })
+        .ToList();
 
     public bool HasUpdates => _newerVersions.Count > 0;
 

@@ -31,7 +31,9 @@ public class ProfilesViewModel : ViewModelBase
     public ProfilesViewModel(ProfileService profileService, LobbyService lobbyService, LocalizationService localizationService,
         FlyoutContainerViewModel flyout, string clientId)
     {
-        profileService.Changed.StartWith(Unit.Default).Subscribe(_ =>
+        // The rows are made anew on a change of culture too, so that their type and date follow it.
+        var cultureChanged = localizationService.WhenAnyValue(l => l.CurrentCulture).Select(_ => Unit.Default);
+        profileService.Changed.Merge(cultureChanged).Subscribe(_ =>
         {
             Profiles = profileService.Profiles
                 .Select(p => new ProfileViewModel(p, p.Members[0].ClientId == clientId))

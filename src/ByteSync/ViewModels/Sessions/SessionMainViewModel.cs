@@ -42,7 +42,7 @@ public class SessionMainViewModel : ViewModelBase
         StartInventoryCommand = ReactiveCommand.CreateFromTask(async () =>
         {
             var error = await inventoryService.StartAsync();
-            StartInventoryError = error == null ? null : localizationService[error];
+            StartInventoryError = error == null ? null : string.Format(localizationService[error], InventoryService.MaxDataNodes);
             this.RaisePropertyChanged(nameof(StartInventoryError));
         });
 

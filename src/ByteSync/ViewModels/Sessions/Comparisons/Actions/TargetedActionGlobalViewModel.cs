@@ -36,8 +36,9 @@ public class TargetedActionGlobalViewModel : ViewModelBase
             var failures = items.Select(item => (Item: item, Failure: ActionEngine.Validate(atomicAction, item,
                     ActionEngine.ActionsOf(item, actionService.Actions).Select(a => a.Action))))
                 .ToList();
-            FailureSummaries = failures.Where(f => f.Failure != null).GroupBy(f => f.Failure!)
-                .Select(g => new FailureSummary(g.Count(), localizationService[g.Key], string.Join("\n", g.Select(f => f.Item.Key))))
+            FailureSummaries = failures.Where(f => f.Failure != null)
+                .GroupBy(f => string.Format(localizationService[f.Failure!], ActionEngine.Part(f.Item, atomicAction.Source)?.Error))
+                .Select(g => new FailureSummary(g.Count(), g.Key, string.Join("\n", g.Select(f => f.Item.Key))))
                 .ToList();
             ShowWarning = FailureSummaries.Count > 0 && !validItemsOnly;
             this.RaisePropertyChanged(string.Empty);
