@@ -3,6 +3,7 @@ using Avalonia.Headless.XUnit;
 using ByteSync.Business;
 using ByteSync.Business.Sessions;
 using ByteSync.Common.Business.Misc;
+using ByteSync.Services.Localizations;
 using ByteSync.ViewModels;
 using ByteSync.ViewModels.Misc;
 using ByteSync.ViewModels.TrustedNetworks;
@@ -57,7 +58,8 @@ public class SessionTests
     public async Task Create_shows_the_session_with_this_computer_as_node_A()
     {
         await TestServer.Shared();
-        var window = (await TestServer.ConnectClient()).MainWindowViewModel;
+        var root = await TestServer.ConnectClient();
+        var window = root.MainWindowViewModel;
 
         window.HomeMain.CreateCloudSession.CreateCommand.Execute().Subscribe();
 
@@ -66,6 +68,9 @@ public class SessionTests
         Assert.NotEmpty(window.SessionMain.SessionPassword!);
         Assert.Equal("A", window.SessionMain.DataNodes[0].HeaderViewModel.Letter);
         Assert.True(window.SessionMain.DataNodes[0].SourcesViewModel.IsLocalMachine);
+        Assert.EndsWith("(This computer)", window.SessionMain.DataNodes[0].HeaderViewModel.MachineName);
+        root.LocalizationService.CurrentCulture = LocalizationService.AvailableCultures[0];
+        Assert.EndsWith("(Ce poste)", window.SessionMain.DataNodes[0].HeaderViewModel.MachineName);
     }
 
     [AvaloniaFact]

@@ -1,4 +1,5 @@
 using System.Reactive;
+using System.Reactive.Linq;
 using Avalonia.Controls;
 using ByteSync.Business;
 using ByteSync.Services.Inventories;
@@ -46,7 +47,9 @@ public class SessionMainViewModel : ViewModelBase
             this.RaisePropertyChanged(nameof(StartInventoryError));
         });
 
-        sessionService.Changed.Subscribe(_ =>
+        // The nodes are made anew on a change of culture too, so that their header and status follow it.
+        var cultureChanged = localizationService.WhenAnyValue(l => l.CurrentCulture).Select(_ => Unit.Default);
+        sessionService.Changed.Merge(cultureChanged).Subscribe(_ =>
         {
             DataNodes = sessionService.DataNodes
                 .Select(node => new DataNodeViewModel(node, sessionService, localizationService))

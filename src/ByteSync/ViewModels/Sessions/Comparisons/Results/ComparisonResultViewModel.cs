@@ -79,6 +79,7 @@ public class ComparisonResultViewModel : ViewModelBase
             Refresh();
         });
         FilterTags.CollectionChanged += (_, _) => Refresh();
+        localizationService.WhenAnyValue(l => l.CurrentCulture).Subscribe(_ => Refresh());
         PageParameters.WhenAnyValue(p => p.CurrentPage).Subscribe(_ => this.RaisePropertyChanged(nameof(ComparisonItems)));
 
         OpenSyntaxDocumentationCommand = ReactiveCommand.Create(() =>
