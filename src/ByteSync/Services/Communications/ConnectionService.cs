@@ -1,3 +1,4 @@
+using System.Text.Json;
 using ByteSync.Common.Business.Accounts;
 using ByteSync.Services.Configurations;
 using Microsoft.AspNetCore.SignalR.Client;
@@ -90,4 +91,10 @@ public class ConnectionService : ReactiveObject
             Environment.MachineName, settings.PublicKey);
         Status = ConnectionStatuses.Connected;
     }
+
+    /// <summary>
+    /// Has the server relay a message to one client, which receives it as "ClientMessage".
+    /// </summary>
+    public Task SendToClientAsync<T>(string clientId, string type, T value) =>
+        HubConnection.InvokeAsync("SendToClient", clientId, type, JsonSerializer.Serialize(value));
 }

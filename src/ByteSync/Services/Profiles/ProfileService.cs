@@ -63,8 +63,8 @@ public class ProfileService
             _sessionService.Options, _actionService.Actions.Rules);
         Save(profile);
 
-        return Task.WhenAll(_sessionService.Members.Where(m => !m.IsLocal).Select(m => _connectionService.HubConnection
-            .InvokeAsync("SendToClient", m.ClientId, ProfileMessage, JsonSerializer.Serialize(profile))));
+        return Task.WhenAll(_sessionService.Members.Where(m => !m.IsLocal)
+            .Select(m => _connectionService.SendToClientAsync(m.ClientId, ProfileMessage, profile)));
     }
 
     public void Delete(Profile profile)

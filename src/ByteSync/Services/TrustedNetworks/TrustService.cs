@@ -124,8 +124,7 @@ public class TrustService
         return true;
     }
 
-    public Task SendAsync<T>(string clientId, string type, T value) =>
-        _connectionService.HubConnection.InvokeAsync("SendToClient", clientId, type, JsonSerializer.Serialize(value));
+    public Task SendAsync<T>(string clientId, string type, T value) => _connectionService.SendToClientAsync(clientId, type, value);
 
     private void OnMessage(string clientId, string type, string json)
     {
