@@ -80,6 +80,7 @@ public class InventoryTests
         await TestServer.WaitUntil(() => session.DataNodes[1].SourcesViewModel.DataSources.Count == 1);
         await session.StartInventoryCommand.Execute();
         await TestServer.WaitUntil(() => joiner.InventoryService.Progresses.Count == 2);
+        Assert.True(session.ComparisonResult.IsWaitingForResults);
 
         joiner.MainWindowViewModel.SessionMain.InventoryGlobalStatus.AbortInventoryCommand.Execute().Subscribe();
         await SessionTests.Answer(joiner.MainWindowViewModel, MessageBoxResult.Yes);
@@ -91,6 +92,7 @@ public class InventoryTests
         await Task.Delay(1000);
         Assert.All(new[] { creator, joiner }.SelectMany(root => root.SessionService.Members),
             member => Assert.Equal(SessionMemberStatuses.InventoryCancelled, member.Status));
+        Assert.All(new[] { creator, joiner }, root => Assert.False(root.MainWindowViewModel.SessionMain.ComparisonResult.IsWaitingForResults));
         File.Delete(Path.Combine(big, "big.bin"));
     }
 

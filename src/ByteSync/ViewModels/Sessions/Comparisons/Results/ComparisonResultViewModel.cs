@@ -25,6 +25,7 @@ public class ComparisonResultViewModel : ViewModelBase
     public const int PageSize = 20;
 
     private readonly SessionService _sessionService;
+    private readonly InventoryService _inventoryService;
     private readonly LocalizationService _localizationService;
     private readonly ActionService _actionService;
     private readonly SynchronizationService _synchronizationService;
@@ -39,6 +40,7 @@ public class ComparisonResultViewModel : ViewModelBase
         synchronizationService.Changed.Select(_ => synchronizationService.Progresses.Values.Sum(p => p.DoneActionIds.Count + p.FailedActionIds.Count))
             .DistinctUntilChanged().Subscribe(_ => this.RaisePropertyChanged(nameof(ComparisonItems)));
         _sessionService = sessionService;
+        _inventoryService = inventoryService;
         _localizationService = localizationService;
         _actionService = actionService;
         ManageSynchronizationRules = new ManageSynchronizationRulesViewModel(actionService, flyout, localizationService);
@@ -54,6 +56,7 @@ public class ComparisonResultViewModel : ViewModelBase
 
         inventoryService.Changed.Subscribe(_ =>
         {
+            this.RaisePropertyChanged(nameof(IsWaitingForResults));
             if (_items != null || inventoryService.AllInventories is not { } inventories)
             {
                 return;
@@ -89,6 +92,12 @@ public class ComparisonResultViewModel : ViewModelBase
     public bool AreResultsLoaded => _items != null;
 
     public bool IsResultLoadingError { get; private set; }
+
+    /// <summary>
+    /// No result has come yet, and none will come if a member's inventory was cancelled.
+    /// </summary>
+    public bool IsWaitingForResults => !IsResultLoadingError
+                                       && _inventoryService.Progresses.Values.All(p => p.Status != SessionMemberStatuses.InventoryCancelled);
 
     public ObservableCollection<ComparisonItemViewModel> SelectedItems { get; } = new();
 
