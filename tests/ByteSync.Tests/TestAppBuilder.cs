@@ -6,6 +6,7 @@ using ByteSync.Tests;
 
 [assembly: AvaloniaTestApplication(typeof(TestAppBuilder))]
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: AvaloniaTestIsolation(AvaloniaTestIsolationLevel.PerAssembly)]
 
 namespace ByteSync.Tests;
 
