@@ -2701,7 +2701,7 @@ namespace ByteSync.Assets.Resources {
         /// </summary>
         public static string SessionQuitChecker_RestartNonActivated_Title {
             get {
-                return ResourceManager.GetString("SessionQuitChecker_RestartCloudActivated_Title", resourceCulture);
+                return ResourceManager.GetString("SessionQuitChecker_RestartNonActivated_Title", resourceCulture);
             }
         }
         
