@@ -118,7 +118,7 @@ public class AddTrustedClientViewModel : ViewModelBase
 
     private void Conclude()
     {
-        // The outcome is set once; the other key is trusted only when it is that both validated.
+        // The outcome is set once; the other key is trusted only when both users validated.
         if ((ShowSuccess || ShowError) && _result.TrySetResult(ShowSuccess) && ShowSuccess)
         {
             _trustOther();
