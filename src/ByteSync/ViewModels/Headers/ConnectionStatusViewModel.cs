@@ -21,7 +21,7 @@ public class ConnectionStatusViewModel : ViewModelBase
             {
                 ConnectionStatuses.Connected => Brushes.SeaGreen,
                 ConnectionStatuses.Connecting => Brushes.DarkOrange,
-                _ => (IBrush)Brushes.Firebrick
+                _ => Brushes.Firebrick
             })
             .ToProperty(this, vm => vm.BadgeBrush);
     }
