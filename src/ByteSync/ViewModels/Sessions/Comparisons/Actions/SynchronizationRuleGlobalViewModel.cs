@@ -44,7 +44,7 @@ public class SynchronizationRuleGlobalViewModel : ViewModelBase
             }
 
             var saved = new SynchronizationRule(SelectedFileSystemType.Value, SelectedConditionMode.Value,
-                conditions.ToList()!, actions.ToList()!);
+                conditions!, actions!);
             var rules = actionService.Actions.Rules.Select(r => r == _rule ? saved : r).ToList();
             await actionService.UpdateAsync(actionService.Actions with { Rules = _rule == null ? [.. rules, saved] : rules });
             flyout.Close();
